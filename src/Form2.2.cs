@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Management;
-using skincrafter.net;
 using SelnoMex;
 
 namespace SelnoMex

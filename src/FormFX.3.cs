@@ -1,4 +1,3 @@
-using skincrafter.forms;
 using System.Windows.Forms;
 namespace SelnoMex
 {

@@ -302,7 +302,7 @@ namespace SelnoMex
         string result;
 
 		string execpath = System.Windows.Forms.Application.StartupPath;        
-        string execFileName = execpath + @"\tekin2.esc";
+        string execFileName = execpath + @"\lanravan2.esc";
             
         result = "Provider=Microsoft.Jet.OLEDB.4.0;";
         result += "Data Source=";

@@ -3,12 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data.Odbc;
 
-using UMD.HCIL.HotWire;
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Nodes;
-using UMD.HCIL.Piccolo.Util;
-using UMD.HCIL.Piccolo.Activities;
-using UMD.HCIL.Piccolo.Event;
 namespace SelnoMex
 {
 	public partial class FormR1 : System.Windows.Forms.Form
@@ -39,7 +33,7 @@ namespace SelnoMex
 	
 	
 		// this constructor is used when the user double clicks on a non-GUI SPEED CONTROL (pre-HotWire)
-	public FormR1(UMD.HCIL.HotWire.CommDevice cd)
+	public FormR1(CommDevice cd)
 	{
 		
 		maxVersionForThisHotWire = 212;

@@ -3,15 +3,10 @@
 using System;
 using System.Windows.Forms;
 using System.Management;
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Util;
-using UMD.HCIL.Piccolo.Nodes;
-using UMD.HCIL.Piccolo.Event;
 using SmoothProgressBar;
 
 using CustomMessageBox;
 
-using CustomMessageBoxCountdown;
 
 #endregion
 

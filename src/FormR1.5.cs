@@ -7,29 +7,16 @@ using System.IO.Ports;
 using System.Management; //Used for WMI, etc.
 using System.Net.NetworkInformation;
 
-using skincrafter.net;
-
-using UMD.HCIL.Piccolo;
 
 
-using Updater;
-using PrintForm;
-using MTParticleExperimentApp;
 
-using DataBridgeApp;
-using dataPipe;
+
 
 using System.Media;
 
-using UMD.HCIL.Piccolo.Nodes;
 
 using Microsoft.Win32;
-using Ini;
 using System.Net.Mail;
-using AxSHDocVw;
-using CommDeviceType;
-using FileFactory;
-using LanravanHobbyWire.Library.Forms;
 
 
 namespace SelnoMex

@@ -5,8 +5,6 @@ using System.Threading;
 using System.Management;
 using Microsoft.Win32;
 using System.Drawing;
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Nodes;
 namespace SelnoMex
 {
 	public partial class FormR1 : System.Windows.Forms.Form
@@ -416,7 +414,7 @@ namespace SelnoMex
             if (trackBarValueTA == TAMIN)
 			{
 				labelTimingAdvanceLED.Text = "Min";
-				labelDashTimingAdvance.Text = this.TAMIN.ToString();
+				labelDashTimingAdvance.Text = TAMIN.ToString();
 
 			}
 			else 
@@ -448,7 +446,7 @@ namespace SelnoMex
 			if (trackBarValueNW == NWMIN)
 			{
 				labelNeutralWidthLED.Text = "Min";
-				labelDashNeutralWidth.Text = "Neutral Width: " + this.NWMIN.ToString();
+				labelDashNeutralWidth.Text = "Neutral Width: " + NWMIN.ToString();
 
 			}
 			else
@@ -478,7 +476,7 @@ namespace SelnoMex
 			if (trackBarValueRS == RSMIN)
 			{
 				labelReverseStrengthLED.Text = "Off";
-				labelDashReverseStrength.Text = "Reverse Speed: " + this.RSMIN.ToString();
+				labelDashReverseStrength.Text = "Reverse Speed: " + RSMIN.ToString();
 
 			}
 			else
@@ -508,7 +506,7 @@ namespace SelnoMex
 			if (trackBarValueBS == BSMIN)
 			{
 				labelBrakeStrengthLED.Text = "Off";
-				labelDashBrakeStrength.Text = "Brake Strength: " + this.BSMIN.ToString();
+				labelDashBrakeStrength.Text = "Brake Strength: " + BSMIN.ToString();
 
 			}
 			else
@@ -539,11 +537,11 @@ namespace SelnoMex
 			
 			if (trackBarValueVC == VCMIN)
 			{
-				labelVoltageCutoffLED.Text = this.VCMIN.ToString() + "S";
+				labelVoltageCutoffLED.Text = VCMIN.ToString() + "S";
 				// The custom-value box is hidden for every position except VCMAX, where it is
 				// shown again below.
 				this.numericUpDown1.Visible = false;
-				labelDashVoltageCutoff.Text = "Voltage Cutoff: " + this.VCMIN.ToString() + "S";
+				labelDashVoltageCutoff.Text = "Voltage Cutoff: " + VCMIN.ToString() + "S";
 			}
 			else
 			{
@@ -787,7 +785,7 @@ namespace SelnoMex
 			if (trackBarValueBST == BSTMAX)
 			{
 				labelBoostLED.Text = "MAX";
-				labelDashBoost.Text = this.BSTMAX.ToString();
+				labelDashBoost.Text = BSTMAX.ToString();
 
 			}
 			else
@@ -834,7 +832,7 @@ namespace SelnoMex
 			if (trackBarValueTB == TBMAX)
 			{
 				labelTurboBoostLED.Text = "MAX";
-				labelDashTurbo.Text = this.TBMAX.ToString();
+				labelDashTurbo.Text = TBMAX.ToString();
 
 			}
 			else

@@ -2,13 +2,11 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using SkinCrafter;
 using System.Diagnostics;
 using System.Management;
 using System.IO.Ports;
 
 using CustomMessageBox;
-using com.dalsemi.onewire;
 
 namespace SelnoMex
 {

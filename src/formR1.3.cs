@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Data;
 using System.Data.OleDb;
-using TLV_Embedded_CS;
 using CustomMessageBox;
-using AGL_embedded_cs;
-using umd.hcil.embedded.PerfmonData;
-using umd.hcil.Web;
 using DMSoft;
 
 namespace SelnoMex
