@@ -100,6 +100,8 @@ namespace SelnoMex
 		/// </summary>
 		public bool IsValid()
 		{
+			if(_client == null)
+				return false;
 			try
 			{
 				Socket s = _client.Client;
