@@ -47,7 +47,7 @@ namespace SelnoMex
         int hotwireVersion = 0;
         int hotwiremajorVersion = 5;
 
-        string lanravanIpAddress = "203.0.113.10";
+        string lanravanIpAddress = System.Configuration.ConfigurationManager.AppSettings["PingAddress"];
         string latestversionnumberURL = "http://www.escvendor.example/hotwire/latestversion.txt";
         string latestmajorversionumberURL = "http://www.escvendor.example/hotwire/majorversion.txt";
         string minorversionupdateURL = "http://www.escvendor.example/hotwire/updates/lanravan.esc";
@@ -143,7 +143,7 @@ namespace SelnoMex
 
             try
             {
-                image1 = new Bitmap(AppPath + @"\skf\Hotwirehelp.gif", true);
+                image1 = new Bitmap(Path.Combine(AppPath, "skf", "Hotwirehelp.gif"), true);
                 pictureBox1.Image = image1;
             }
             catch (ArgumentException)
@@ -238,6 +238,7 @@ namespace SelnoMex
                     updatekey = reader2.GetInt32(0);
                     newUSBversion = reader2.GetInt32(1);
                     _softwareToUpdateHotWireTo = reader2.GetString(2);
+                    checkforupdates = reader2.GetBoolean(3);
                 
                 }
                 
