@@ -320,6 +320,135 @@ namespace SelnoMex
         }
 
 
+        // Shows the Timing Boost RPMs of a custom timing profile: TPROMAX - 1 uses the first set of
+        // fields, and TPROMAX uses the fields ending in 2. The counts are turned into RPM and the
+        // Start RPM choices are listed as in buttonCalcRPM_Click. A count of 0 shows no RPM.
+        private void PopulateRPMControlsWithUserValues(int profile)
+        {
+            int start = lblRPM_START;
+            int end = lblRPM_END;
+            int range = lblRPM_RANGE;
+            if (profile == TPROMAX)
+            {
+                start = lblRPM_START2;
+                end = lblRPM_END2;
+                range = lblRPM_RANGE2;
+            }
+
+            float bannedrpm = 15312500;
+            this.listBoxStartRPM.Items.Clear();
+            this.textBoxEndRPM.Text = "";
+            if (end > 0)
+            {
+                int endrpm = System.Convert.ToInt32(bannedrpm / end);
+                this.textBoxEndRPM.Text = endrpm.ToString();
+                this.labelDashEndRPM.Text = endrpm.ToString();
+
+                int arrlength = 10;
+                string[] rpmlist = new string[arrlength];
+                int startsetting = 4;
+                for (int i = 0; i < arrlength; i++)
+                {
+                    float f1 = System.Convert.ToInt32(Math.Pow(2, i + startsetting)) + end;
+                    rpmlist[i] = System.Convert.ToInt32(bannedrpm / f1).ToString();
+                }
+                this.listBoxStartRPM.Items.AddRange(rpmlist);
+
+                // The stored start is selected when it is one of the choices, that is when it lies
+                // 2^range counts above the end.
+                if (range >= startsetting && range < startsetting + arrlength
+                    && start == end + System.Convert.ToInt32(Math.Pow(2, range)))
+                {
+                    this.listBoxStartRPM.SelectedIndex = range - startsetting;
+                }
+            }
+            if (start > 0)
+            {
+                this.labelDashStartRPM.Text = System.Convert.ToInt32(bannedrpm / start).ToString();
+            }
+        }
+
+        // The handlers below keep the values that the custom profile slots are written from. A slot
+        // is set only while the timing profile slider and lblTPRO both show it: while a read or a
+        // profile change refills these controls the two differ, and the values they show then
+        // already sit in their slots.
+
+        // Start RPM choice i lies 2^(i+4) counts above the end; that exponent is the range the ESC keeps
+        private void listBoxStartRPM_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.listBoxStartRPM.SelectedIndex < 0)
+            {
+                return;
+            }
+            int range = this.listBoxStartRPM.SelectedIndex + 4;
+            int counts = System.Convert.ToInt32(Math.Pow(2, range));
+            if (trackBarTimingProfile.Value == TPROMAX - 1 && lblTPRO == TPROMAX - 1)
+            {
+                lblRPM_RANGE = range;
+                lblRPM_START = lblRPM_END + counts;
+            }
+            else if (trackBarTimingProfile.Value == TPROMAX && lblTPRO == TPROMAX)
+            {
+                lblRPM_RANGE2 = range;
+                lblRPM_START2 = lblRPM_END2 + counts;
+            }
+        }
+
+        private void checkBoxSensoredOnly_CheckedChanged(object sender, EventArgs e)
+        {
+            if (trackBarTimingProfile.Value == TPROMAX - 1 && lblTPRO == TPROMAX - 1)
+            {
+                lblSO = checkBoxSensoredOnly.Checked ? 1 : 0;
+            }
+            else if (trackBarTimingProfile.Value == TPROMAX && lblTPRO == TPROMAX)
+            {
+                lblSO2 = checkBoxSensoredOnly.Checked ? 1 : 0;
+            }
+        }
+
+        private void checkBoxDualDriveMode_CheckedChanged(object sender, EventArgs e)
+        {
+            if (trackBarTimingProfile.Value == TPROMAX - 1 && lblTPRO == TPROMAX - 1)
+            {
+                lblSO = checkBoxDualDriveMode.Checked ? 0 : 1;
+            }
+            else if (trackBarTimingProfile.Value == TPROMAX && lblTPRO == TPROMAX)
+            {
+                lblSO2 = checkBoxDualDriveMode.Checked ? 0 : 1;
+            }
+        }
+
+        private void numericUpDown3_ValueChanged(object sender, EventArgs e)
+        {
+            if (trackBarTimingProfile.Value == TPROMAX - 1 && lblTPRO == TPROMAX - 1)
+            {
+                lblTD = numericUpDown3.Value;
+            }
+            else if (trackBarTimingProfile.Value == TPROMAX && lblTPRO == TPROMAX)
+            {
+                lblTD2 = numericUpDown3.Value;
+            }
+        }
+
+        private void numericUpDownTurboRamp_ValueChanged(object sender, EventArgs e)
+        {
+            if (trackBarTimingProfile.Value == TPROMAX - 1 && lblTPRO == TPROMAX - 1)
+            {
+                lblTR = numericUpDownTurboRamp.Value;
+            }
+            else if (trackBarTimingProfile.Value == TPROMAX && lblTPRO == TPROMAX)
+            {
+                lblTR2 = numericUpDownTurboRamp.Value;
+            }
+        }
+
+        // One-cell mode is written from lblONES
+        private void checkBox1SLipo_CheckedChanged(object sender, EventArgs e)
+        {
+            lblONES = checkBox1SLipo.Checked ? 1 : 0;
+        }
+
+
         /*******************************************    TMRCLOCK  ********************************************
         *
         *       This will check if the device is still connected every tick and will close the form

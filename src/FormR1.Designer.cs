@@ -1939,7 +1939,6 @@ namespace SelnoMex
             // 
             // panelMotion
             // 
-            this.panelMotion.Controls.Add(this.pictureBoxMotion);
             this.panelMotion.Controls.Add(this.labelDashTimingAdvance);
             this.panelMotion.Controls.Add(this.labelDashStartRPM);
             this.panelMotion.Controls.Add(this.labelDashEndRPM);
@@ -1961,6 +1960,7 @@ namespace SelnoMex
             this.panelMotion.Controls.Add(this.labelDashCurrentLimit);
             this.panelMotion.Controls.Add(this.labelDashBrakeMinimum);
             this.panelMotion.Controls.Add(this.labelDashMotorType);
+            this.panelMotion.Controls.Add(this.pictureBoxMotion);
             this.panelMotion.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelMotion.Location = new System.Drawing.Point(0, 0);
             this.panelMotion.Name = "panelMotion";
@@ -1974,6 +1974,7 @@ namespace SelnoMex
             this.pictureBoxMotion.Size = new System.Drawing.Size(372, 200);
             this.pictureBoxMotion.TabIndex = 111;
             this.pictureBoxMotion.TabStop = false;
+            this.pictureBoxMotion.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
             // labelDashTimingAdvance
             // 
@@ -1981,6 +1982,7 @@ namespace SelnoMex
             this.labelDashTimingAdvance.Name = "labelDashTimingAdvance";
             this.labelDashTimingAdvance.Size = new System.Drawing.Size(44, 15);
             this.labelDashTimingAdvance.TabIndex = 112;
+            this.labelDashTimingAdvance.AutoSize = true;
             // 
             // labelDashStartRPM
             // 
@@ -1988,6 +1990,7 @@ namespace SelnoMex
             this.labelDashStartRPM.Name = "labelDashStartRPM";
             this.labelDashStartRPM.Size = new System.Drawing.Size(44, 15);
             this.labelDashStartRPM.TabIndex = 113;
+            this.labelDashStartRPM.AutoSize = true;
             // 
             // labelDashEndRPM
             // 
@@ -1995,6 +1998,7 @@ namespace SelnoMex
             this.labelDashEndRPM.Name = "labelDashEndRPM";
             this.labelDashEndRPM.Size = new System.Drawing.Size(44, 15);
             this.labelDashEndRPM.TabIndex = 114;
+            this.labelDashEndRPM.AutoSize = true;
             // 
             // labelDashBoost
             // 
@@ -2002,6 +2006,7 @@ namespace SelnoMex
             this.labelDashBoost.Name = "labelDashBoost";
             this.labelDashBoost.Size = new System.Drawing.Size(44, 15);
             this.labelDashBoost.TabIndex = 115;
+            this.labelDashBoost.AutoSize = true;
             // 
             // labelDashTurbo
             // 
@@ -2009,6 +2014,7 @@ namespace SelnoMex
             this.labelDashTurbo.Name = "labelDashTurbo";
             this.labelDashTurbo.Size = new System.Drawing.Size(44, 15);
             this.labelDashTurbo.TabIndex = 116;
+            this.labelDashTurbo.AutoSize = true;
             // 
             // labelDashTurboDelay
             // 
@@ -2016,6 +2022,7 @@ namespace SelnoMex
             this.labelDashTurboDelay.Name = "labelDashTurboDelay";
             this.labelDashTurboDelay.Size = new System.Drawing.Size(44, 15);
             this.labelDashTurboDelay.TabIndex = 117;
+            this.labelDashTurboDelay.AutoSize = true;
             // 
             // labelDashTurboRamp
             // 
@@ -2023,6 +2030,7 @@ namespace SelnoMex
             this.labelDashTurboRamp.Name = "labelDashTurboRamp";
             this.labelDashTurboRamp.Size = new System.Drawing.Size(44, 15);
             this.labelDashTurboRamp.TabIndex = 118;
+            this.labelDashTurboRamp.AutoSize = true;
             // 
             // labelDashVoltageCutoff
             // 

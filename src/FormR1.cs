@@ -76,7 +76,7 @@ namespace SelnoMex
 		/// be compared or restored index by index.
 		/// </summary>
 		private byte[] defaultvalues;
-		private byte[] defaultthrottlevalues;
+		private byte[] defaultthrottlevalues = new byte[100];
 
 		// *****************ordering of these variables DO NOT CHANGE!!!!!!!
 		// they are indexed numerically to read in the firmware data from the ESC
@@ -196,7 +196,7 @@ namespace SelnoMex
 
 
 
-		public int[] formattedForTrackbarCurrentUserValues;
+		public int[] formattedForTrackbarCurrentUserValues = new int[100];
 		/// <summary>
 		/// Raw bytes as read from or to be written to the controller, kept separate from the
 		/// trackbar-scaled copy. Values must be converted between the two forms and not copied
@@ -227,11 +227,10 @@ namespace SelnoMex
 		private double VC_VOLT_MAX_RX8  = 13.5;
 
 
-		// for boost testing
-		private int MAX_BOOST_TESTING = 255;
+		private int MAX_BOOST_TESTING = 28;
 
 		private int MAX_BOOST = 20;
-		private int MIN_BOOST = 0;
+		private int MIN_BOOST = 160;
 		private int MIN_TURBO_BOOST = 0;
 		private int MAX_TURBO_BOOST = 20;
 		private int MIN_TURBO_DEL = 0;
@@ -360,18 +359,18 @@ namespace SelnoMex
 
 		private int lblSBR; //*V420
 
-		private int[] id;
+		private int[] id = new int[100];
 
 
 		//******FIRMWARE VERSION UPDATE INFO STORAGE****************
-		private string[] firmwareVersions;
-		private string[] releaseVersions;
-		private int[] firmwareVersiondefaultkeys; 
+		private string[] firmwareVersions = new string[100];
+		private string[] releaseVersions = new string[100];
+		private int[] firmwareVersiondefaultkeys = new int[100]; 
 		/// <summary>
 		/// Indexes of versions newer than the connected device's firmware. newerVersionExists tells
 		/// whether the list has any entries.
 		/// </summary>
-		private int[] newerVersions;
+		private int[] newerVersions = new int[100];
 		private bool newerVersionExists;
 		//**************************************************
 

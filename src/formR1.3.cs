@@ -79,7 +79,7 @@ namespace SelnoMex
             {
                 if(keynumber==0)
                 {	
-                    this.MotionImage = new Bitmap(rundir+"\\skf\\RX8Motion.bmp", true);
+                    this.MotionImage = new Bitmap(System.IO.Path.Combine(rundir, "skf", "RX8Motion.bmp"), true);
                     this.pictureBoxMotion.Image=MotionImage;			
                     this.labelDashTimingAdvance.Visible=true;
                     this.labelDashStartRPM.Location=new Point(22,42);
@@ -92,7 +92,7 @@ namespace SelnoMex
                 }
                 else if(keynumber==1)
                 {						
-                    MotionImage = new Bitmap(rundir+"\\skf\\RSMotion.bmp", true);
+                    MotionImage = new Bitmap(System.IO.Path.Combine(rundir, "skf", "RSMotion.bmp"), true);
                     this.pictureBoxMotion.Image=MotionImage;
                     this.labelDashStartRPM.Location=new Point(12,138);
                     this.labelDashEndRPM.Location=new Point(58,138);
@@ -105,7 +105,7 @@ namespace SelnoMex
                 }			
                 else
                 {	
-                    MotionImage = new Bitmap(rundir+"\\skf\\R1Motion.bmp", true);
+                    MotionImage = new Bitmap(System.IO.Path.Combine(rundir, "skf", "R1Motion.bmp"), true);
                     this.pictureBoxMotion.Image=MotionImage;	
                     this.labelDashTimingAdvance.Visible=true;
                     // The R1 layout hides the RPM labels but does not move them. The other layouts
