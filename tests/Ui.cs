@@ -47,14 +47,33 @@ namespace SelnoMex.Tests
         /// </summary>
         public static string Answer(string textPart, bool ok = true, int seconds = 20)
         {
+            return ClickWhenOpen(() => OpenBoxes().FirstOrDefault(b => TextOf(b).Contains(textPart)),
+                                 box => Click((MyMessageBox)box, ok), "a box with \"" + textPart + "\"", seconds);
+        }
+
+        /// <summary>Pumps until a standard WinForms MessageBox with this caption is open and clicks the button.</summary>
+        public static void Press(string caption, string button, int seconds = 20)
+        {
+            ClickWhenOpen(() => OpenForms().FirstOrDefault(f => !(f is MyMessageBox) && f.Text == caption),
+                          box =>
+                          {
+                              Button b = box.Controls.OfType<Button>().First(x => x.Text.Replace("&", "") == button);
+                              lock (Seen) Seen.Add(caption);
+                              box.BeginInvoke(new MethodInvoker(b.PerformClick));
+                              return caption;
+                          }, "a MessageBox \"" + caption + "\"", seconds);
+        }
+
+        static string ClickWhenOpen(Func<Form> find, Func<Form, string> click, string what, int seconds)
+        {
             string answered = null;
             Thread clicker = new Thread(() =>
             {
                 Stopwatch sw = Stopwatch.StartNew();
                 while (answered == null && sw.Elapsed.TotalSeconds < seconds)
                 {
-                    MyMessageBox box = OpenBoxes().FirstOrDefault(b => TextOf(b).Contains(textPart));
-                    if (box != null) answered = Click(box, ok);
+                    Form box = find();
+                    if (box != null) answered = click(box);
                     else Thread.Sleep(20);
                 }
             });
@@ -62,7 +81,7 @@ namespace SelnoMex.Tests
             clicker.Start();
             WaitFor(() => !clicker.IsAlive, seconds + 5);
             if (answered == null)
-                throw new TimeoutException("No box with \"" + textPart + "\"; boxes seen: " + string.Join(" | ", Seen));
+                throw new TimeoutException("No " + what + "; boxes seen: " + string.Join(" | ", Seen));
             return answered;
         }
 
@@ -100,17 +119,23 @@ namespace SelnoMex.Tests
 
         static List<MyMessageBox> OpenBoxes()
         {
+            List<MyMessageBox> boxes = OpenForms().OfType<MyMessageBox>().ToList();
+            lock (clicked)
+            {
+                clicked.RemoveWhere(b => b.IsDisposed);
+                return boxes.Where(b => !clicked.Contains(b)).ToList();
+            }
+        }
+
+        /// <summary>The forms open and shown on any thread.</summary>
+        public static List<Form> OpenForms()
+        {
             for (int tries = 0; ; tries++)
             {
                 try
                 {
-                    List<MyMessageBox> boxes = Application.OpenForms.OfType<MyMessageBox>()
-                        .Where(b => b.Visible && b.IsHandleCreated && !b.IsDisposed).ToList();
-                    lock (clicked)
-                    {
-                        clicked.RemoveWhere(b => b.IsDisposed);
-                        return boxes.Where(b => !clicked.Contains(b)).ToList();
-                    }
+                    return Application.OpenForms.Cast<Form>()
+                        .Where(f => f.Visible && f.IsHandleCreated && !f.IsDisposed).ToList();
                 }
                 catch (InvalidOperationException)
                 {
