@@ -701,7 +701,7 @@ namespace SelnoMex
                 //boost type   
                 long tempLong = Convert.ToInt16((double)lblTB * 3);
                 byte tempByte = (byte)tempLong;
-                if (tempByte <= MAX_TURBO_BOOST)
+                if (tempByte <= MAX_TURBO_BOOST * 3)
                 {
                     tempVals[turbo_boost_custom_1] = tempByte;
                 }
@@ -711,7 +711,7 @@ namespace SelnoMex
                 }
                 tempLong = Convert.ToInt16((double)lblTB2 * 3);
                 tempByte = (byte)tempLong;
-                if (tempByte <= MAX_TURBO_BOOST)
+                if (tempByte <= MAX_TURBO_BOOST * 3)
                 {
                     tempVals[turbo_boost_custom_2] = tempByte;
                 }

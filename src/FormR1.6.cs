@@ -448,15 +448,15 @@ namespace SelnoMex
 				dAdapter.TableMappings.Add("Table", "Firmware");
 				dAdapter.Fill(dset);
 				dviewmanager = dset.DefaultViewManager;
-				listBox1.DataSource = dviewmanager;
-				listBox1.DisplayMember = "Firmware.release_version";
+				listBox1.DataSource = dset.Tables["Firmware"];
+				listBox1.DisplayMember = "release_version";
 				// The bindings are added on every call. Calling this method twice would add a
 				// second binding to the same Text property, which throws.
-				textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-				textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-				textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-				textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-				textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+				textBoxUploadData.DataBindings.Add("Text", dset.Tables["Firmware"], "esc_name");
+				textBoxData1.DataBindings.Add("Text", dset.Tables["Firmware"], "data1");
+				textBoxData2.DataBindings.Add("Text", dset.Tables["Firmware"], "data2");
+				textBoxData3.DataBindings.Add("Text", dset.Tables["Firmware"], "data3");
+				textBoxDefaultKey.DataBindings.Add("Text", dset.Tables["Firmware"], "default_key");
 				myConn.Close();
 			}
 			catch(OleDbException e)
