@@ -449,12 +449,12 @@ namespace SelnoMex
                     tempVals[custom_v_cutoff] = tempByte;
                 }
                 // tempByte holds the last value assigned, which is the custom_v_cutoff byte, not
-                // the preset. These clamps still write their result into v_cutoff. "tempByte < 1"
-                // can only be true at 0.
+                // the preset. The first clamp keeps it at most VC_MAXIMUM; the second writes its
+                // result into v_cutoff. "tempByte < 1" can only be true at 0.
                 if (tempByte > VC_MAXIMUM && tempByte != 254) //custom maximum is 254
                 {
                     tempByte = (byte)VC_MAXIMUM;
-                    tempVals[v_cutoff] = tempByte;
+                    tempVals[custom_v_cutoff] = tempByte;
                 }
                 if (tempByte < 1)
                 {

@@ -323,11 +323,9 @@ namespace SelnoMex
                         case 0x7E: temp = 3; labelDashVoltageCutoff.Text = "Voltage Cutoff: 9.0"; break;
                         case 0x8B: temp = 3; labelDashVoltageCutoff.Text = "Voltage Cutoff: 9.0"; break;
 
-                        // Inside this case the byte is 0xFE, so the comparison against VC_MAXIMUM
-                        // tests 254, not the custom byte.
                         case 0xFE:
                             temp = 4; labelDashVoltageCutoff.Text = "Voltage Cutoff: Custom";
-                            if (tempBy[v_cutoff] > VC_MAXIMUM)
+                            if (tempBy[custom_v_cutoff] > VC_MAXIMUM)
                             {
                                 temp = 1;
                             }
@@ -383,7 +381,7 @@ namespace SelnoMex
                         case 0x9D: temp = 6; labelDashVoltageCutoffRX8.Text = "Voltage Cutoff: 18.0"; break;
                         case 0xFE:
                             temp = 7; labelDashVoltageCutoffRX8.Text = "Voltage Cutoff: Custom";
-                            if (tempBy[v_cutoff] > VC_MAXIMUM)
+                            if (tempBy[custom_v_cutoff] > VC_MAXIMUM)
                             {
                                 temp = 1;
                             }

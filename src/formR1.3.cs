@@ -1322,6 +1322,7 @@ namespace SelnoMex
 
 
                 dataBuf4 = _commDev.GetThrottleValues(address);
+                address += 1;
 
                 foreach(byte z in dataBuf4){userThrottleProfileValues[v]=z;v=v+1;}
 

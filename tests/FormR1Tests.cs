@@ -266,6 +266,52 @@ namespace SelnoMex.Tests
         }
 
         [Fact]
+        public void EditsOfTheCustomProfileControlsAreWritten()
+        {
+            Open("8STM211");
+            Tab("tabPageTiming");
+            Get<NumericUpDown>("numericUpDown3").Value = 1.5m;
+            Get<NumericUpDown>("numericUpDownTurboRamp").Value = 40;
+            Get<CheckBox>("checkBoxDualDriveMode").Checked = true;
+            Click("upbuttonTimingProfile");     // to C2 and back: C2's values are shown, C1's kept
+            Click("downbuttonTimingProfile");
+            Assert.Equal(1.5m, Get<NumericUpDown>("numericUpDown3").Value);
+            Tab("tabPageSetup");
+            Get<CheckBox>("checkBox1SLipo").Checked = true;
+            Click("buttonUpdateUserSettings");
+            Assert.Equal(1, Byte(26));    // one-cell mode
+            Assert.Equal(0, Byte(28));    // C1 dual drive
+            Assert.Equal(75, Byte(34));   // C1 turbo delay 1.5 s
+            Assert.Equal(40, Byte(35));   // C1 turbo ramp
+            Assert.Equal(Esc.Skip(39).Take(7), Settings().Skip(39).Take(7));   // C2 as read
+        }
+
+        [Fact]
+        public void ACustomVoltageCutoffIsReadAsCustomAndWrittenWithinItsRange()
+        {
+            byte[] esc = (byte[])Esc.Clone();
+            esc[2] = 254;    // custom cutoff
+            esc[25] = 100;   // 4.4 V + 52 x 0.07 V
+            Open("8STM211", esc);
+            Assert.Equal(4, Get<TrackBar>("trackBarVoltageCutoff").Value);
+            Assert.Equal("Voltage Cutoff: Custom", Text("labelDashVoltageCutoff"));
+            Assert.Equal(8.04m, Get<NumericUpDown>("numericUpDown1").Value);
+            Get<NumericUpDown>("numericUpDown1").Value = 15.5m;
+            Click("buttonUpdateUserSettings");
+            Assert.Equal(254, Byte(2));
+            Assert.Equal(155, Byte(25));   // the highest custom byte
+        }
+
+        [Fact]
+        public void TheThrottleProfileReadTakesAllEightBlocks()
+        {
+            byte[] block39 = { 1, 2, 3, 4, 5, 6, 7, 8 };
+            Open("8STM211", null, dev => dev.SetProgramValues(39, block39, 0));
+            byte[] read = (byte[])typeof(FormR1).GetField("userThrottleProfileValues", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Equal(block39, read.Skip(56).Take(8));
+        }
+
+        [Fact]
         public void FormMROpensOnA25S2()
         {
             Open("25S2211");
