@@ -882,7 +882,8 @@ namespace SelnoMex
         private void ShowRX8SettingsHideR1AndRSSettings()
         {
             // The RX8 layout uses its own voltage cutoff control and hides sensored-only, boost
-            // and turbo. bam_val is left unchanged.
+            // and turbo. bam_val is set to 80, as for the R1 and the RS.
+            bam_val = 80;
             HideVoltageCutoffControls();
             HideSensoredOnlyControls();
             //Hide Timing And Boost Stuff

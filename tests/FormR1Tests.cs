@@ -238,6 +238,15 @@ namespace SelnoMex.Tests
         }
 
         [Fact]
+        public void ViewVersionsRevealsTheFirmwareListOnAnRX8Too()
+        {
+            Open("MSTM211");
+            int width = form.Width;
+            Click("buttonViewAllVersions");
+            Assert.Equal(width + 80, form.Width);
+        }
+
+        [Fact]
         public void TheRpmCalculatorListsStartRpmsAndTheChoiceIsWritten()
         {
             Open("8STM211");
