@@ -19,7 +19,8 @@ namespace SelnoMex
         /// <summary>
         /// Builds the controls FormR1's code uses: the settings sliders on the Setup, Brake, Throttle and Timing
         /// pages, the Dash page, the buttons below the pages, and the firmware list in the strip that "View
-        /// Versions" reveals. Slider and spinner ranges are the limits the code assigns within.
+        /// Versions" reveals. Slider and spinner ranges are the limits in FormR1.10.cs and FormR1.cs, which the code
+        /// assigns within.
         /// FormR1_Closing is not wired here: FormR1_Load wires it.
         /// </summary>
         private void InitializeComponent()
@@ -917,16 +918,8 @@ namespace SelnoMex
             this.numericUpDown1.Size = new System.Drawing.Size(70, 20);
             this.numericUpDown1.TabIndex = 14;
             this.numericUpDown1.Visible = false;
-            this.numericUpDown1.Maximum = new decimal(new int[] {
-            155,
-            0,
-            0,
-            65536});
-            this.numericUpDown1.Minimum = new decimal(new int[] {
-            44,
-            0,
-            0,
-            65536});
+            this.numericUpDown1.Maximum = (decimal)VC_VOLT_MAX;
+            this.numericUpDown1.Minimum = (decimal)VC_VOLT_MIN;
             // 
             // numericUpDown2
             // 
@@ -941,16 +934,8 @@ namespace SelnoMex
             this.numericUpDown2.Size = new System.Drawing.Size(70, 20);
             this.numericUpDown2.TabIndex = 15;
             this.numericUpDown2.Visible = false;
-            this.numericUpDown2.Maximum = new decimal(new int[] {
-            135,
-            0,
-            0,
-            65536});
-            this.numericUpDown2.Minimum = new decimal(new int[] {
-            44,
-            0,
-            0,
-            65536});
+            this.numericUpDown2.Maximum = (decimal)VC_VOLT_MAX_RX8;
+            this.numericUpDown2.Minimum = (decimal)VC_VOLT_MIN;
             // 
             // labelMotorType
             // 
@@ -1889,16 +1874,8 @@ namespace SelnoMex
             this.numericUpDown3.Name = "numericUpDown3";
             this.numericUpDown3.Size = new System.Drawing.Size(70, 20);
             this.numericUpDown3.TabIndex = 106;
-            this.numericUpDown3.Maximum = new decimal(new int[] {
-            4,
-            0,
-            0,
-            0});
-            this.numericUpDown3.Minimum = new decimal(new int[] {
-            0,
-            0,
-            0,
-            0});
+            this.numericUpDown3.Maximum = (decimal)MAX_TURBO_DEL / 50;
+            this.numericUpDown3.Minimum = (decimal)MIN_TURBO_DEL / 50;
             this.numericUpDown3.ValueChanged += new System.EventHandler(this.numericUpDown3_ValueChanged);
             // 
             // labelTurboRamp
@@ -1915,16 +1892,8 @@ namespace SelnoMex
             this.numericUpDownTurboRamp.Name = "numericUpDownTurboRamp";
             this.numericUpDownTurboRamp.Size = new System.Drawing.Size(70, 20);
             this.numericUpDownTurboRamp.TabIndex = 108;
-            this.numericUpDownTurboRamp.Maximum = new decimal(new int[] {
-            250,
-            0,
-            0,
-            0});
-            this.numericUpDownTurboRamp.Minimum = new decimal(new int[] {
-            2,
-            0,
-            0,
-            0});
+            this.numericUpDownTurboRamp.Maximum = MAX_TURBO_RAMP;
+            this.numericUpDownTurboRamp.Minimum = MIN_TURBO_RAMP;
             this.numericUpDownTurboRamp.ValueChanged += new System.EventHandler(this.numericUpDownTurboRamp_ValueChanged);
             // 
             // checkBoxTurbo
