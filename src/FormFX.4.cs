@@ -875,10 +875,6 @@ namespace SelnoMex
                 {
                     labelVoltageCutoffLED.Text = "Off";
                 }
-                else if (valvc == VCMAX)
-                {
-                    labelVoltageCutoffLED.Text = "C";
-                }
                 else
                 {
                     labelVoltageCutoffLED.Text = valvc.ToString() + "S";
@@ -936,7 +932,19 @@ namespace SelnoMex
 
                 int valrt = trackBarReverseType.Value;
                 lblRT = valrt;
-                labelReverseTypeLED.Text = valrt.ToString();
+                // 1 reverse lockout (forward only), 2 immediate reverse, 3 reverse delay.
+                switch (valrt)
+                {
+                    case 1:
+                        labelReverseTypeLED.Text = "FW";
+                        break;
+                    case 2:
+                        labelReverseTypeLED.Text = "F/R";
+                        break;
+                    default:
+                        labelReverseTypeLED.Text = "DL";
+                        break;
+                }
                 labelReverseTypeLED.BackColor = System.Drawing.Color.Black;
             }
             catch
