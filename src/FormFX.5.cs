@@ -709,5 +709,16 @@ namespace SelnoMex
         {
         }
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            // The designer's components hold tmrClock, so disposing them stops its ticks once the
+            // form is closed.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
