@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using HotWireDevice;
 using Xunit;
@@ -67,6 +68,28 @@ namespace SelnoMex.Tests
             bar.Value = value;
             typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(bar, new object[] { EventArgs.Empty });
+        }
+
+        static void AnswerWindowsBox(string title, string button)
+        {
+            new Thread(() =>
+            {
+                for (int i = 0; i < 1200; i++)
+                {
+                    try
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
+                        if (box != null)
+                        {
+                            box.BeginInvoke((MethodInvoker)(() =>
+                                box.Controls.OfType<Button>().First(b => b.Text.Contains(button)).PerformClick()));
+                            return;
+                        }
+                    }
+                    catch (InvalidOperationException) { }
+                    Thread.Sleep(50);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         void Click(string button)
@@ -165,6 +188,9 @@ namespace SelnoMex.Tests
         {
             Open("FXF0029", Start);
             _server.EscId = null;
+            // The test's FormHW is shown here for the first time, so its Load asks whether to check
+            // for updates (a Windows message box); the user says No.
+            AnswerWindowsBox("Check For Updates", "No");
             Ui.Answer("ESC Disconnected", true, 30);
             Ui.WaitFor(() => _fx.IsDisposed && _hw.Visible);
         }
