@@ -193,6 +193,7 @@ namespace SelnoMex
             if (trackBarValueVC == VCMAX)
             {
                 this.numericUpDown1.Visible = true;
+                labelVoltageCutoffLED.Text = "C";
                 labelVoltageCutoffLED.BackColor = Color.Black;
             }
 
@@ -200,8 +201,8 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// Shown for FXR only. lblRT keeps the raw slider value; the labels fall back to the
-        /// reverse-delay text in the default branch.
+        /// Shown for FXR only. The LED shows the position, which is the LED number of the menu's
+        /// reverse types: 1 reverse lockout, 2 immediate reverse, 3 reverse delay.
         /// </summary>
         private void trackBarReverseType_Scroll(object sender, System.EventArgs e)
         {
@@ -216,31 +217,7 @@ namespace SelnoMex
             labelThrottleProfileLED.BackColor = Color.Black;
             int trackBarValueRT = trackBarReverseType.Value;
             lblRT = trackBarValueRT;
-            switch (trackBarValueRT)
-            {
-                // The positions follow the menu: 1 reverse lockout (forward only), 2 immediate
-                // reverse, 3 reverse delay.
-                case 1:
-                    {
-                        labelReverseTypeLED.Text = "FW";
-                        break;
-                    }
-                case 2:
-                    {
-                        labelReverseTypeLED.Text = "F/R";
-                        break;
-                    }
-                case 3:
-                    {
-                        labelReverseTypeLED.Text = "DL";
-                        break;
-                    }
-                default:
-                    {
-                        labelReverseTypeLED.Text = "DL";
-                        break;
-                    }
-            }
+            labelReverseTypeLED.Text = trackBarValueRT.ToString();
         }
 
         // THROTTLE PROFILE
