@@ -202,14 +202,17 @@ namespace SelnoMex
                 dAdapter.TableMappings.Add("Table", "Firmware");
                 dAdapter.Fill(dset);
                 dviewmanager = dset.DefaultViewManager;
-                comboBoxFirmwareVersions.DataSource = dviewmanager;
-                comboBoxFirmwareVersions.DisplayMember = "Firmware.release_version";
+                // The list and the text boxes are bound to the one Firmware table, so they share
+                // one position: the text boxes follow the version picked in the list.
+                DataTable firmware = dset.Tables["Firmware"];
+                comboBoxFirmwareVersions.DataSource = firmware;
+                comboBoxFirmwareVersions.DisplayMember = "release_version";
                 // The bindings are added on every call, so callers check databound first.
-                textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-                textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-                textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-                textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-                textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+                textBoxUploadData.DataBindings.Add("Text", firmware, "esc_name");
+                textBoxData1.DataBindings.Add("Text", firmware, "data1");
+                textBoxData2.DataBindings.Add("Text", firmware, "data2");
+                textBoxData3.DataBindings.Add("Text", firmware, "data3");
+                textBoxDefaultKey.DataBindings.Add("Text", firmware, "default_key");
                 myConn.Close();
             }
             catch(OleDbException e)
