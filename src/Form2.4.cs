@@ -4,17 +4,23 @@ namespace SelnoMex
 	using System.ComponentModel;
 	using System.Data;
 	using System.Data.OleDb;
+	using System.Drawing;
 	using System.Threading;
 	using System.Windows.Forms;
 	using CustomUIControls;
 	using DMSoft;
 
     /// <summary>
-    /// Form2's constructor, load/closing, database, device and update code, after FormFX's and
-    /// FormR1's namesakes.
+    /// Form2's constructor, load/closing, skin and version parsing, after FormFX's namesakes.
     /// </summary>
     public partial class Form2 : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// The firmware version controls (labels, version list, Update ESC) sit below the client
+        /// area, so the form grows in height by this much to show them.
+        /// </summary>
+        private int bam_val = 36;
+
         public Form2(StateManager sm)
         {
             //
@@ -26,38 +32,238 @@ namespace SelnoMex
 
             this.SetStyle(ControlStyles.DoubleBuffer | 
                 ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+
+
         }
 
         private void Form2_Load(object sender, System.EventArgs e)
         {
+            Closing += new System.ComponentModel.CancelEventHandler(this.Form2_Closing);
+            LoadGUISkins();
+            strdeviceVersion = ExtractCurrentVersion();
+            strdeviceType = ExtractESCType();
+
+            if (strdeviceType.Equals("B1R0"))
+            {
+                ShowB1RSettingsHideB1FSettings();
+            }
+
+
+            // The version text must parse as a whole number in Int16 range.
+            int txtVersion = Convert.ToInt16(strdeviceVersion);
+
+            // Versions below minVersionForThisHotWire (28) cannot be configured. They skip
+            // settings entirely and go to the update-or-quit prompt in the else branch.
+            if (txtVersion >= minVersionForThisHotWire)
+            {
+                // A version above maxVersionForThisHotWire (30) only triggers a warning. Choosing
+                // OK ("1") carries on with the normal load.
+                if (txtVersion > maxVersionForThisHotWire)
+                {
+                    String messageFromMsgBox;
+                    messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains software that may not be compatible with this HotWire!  Select 'OK' to to proceed anyway.", 255, 0, 0);
+
+                    if (messageFromMsgBox.Equals("2"))
+                    {
+                        // Setting escDisconnected to false makes Form2_Closing close the parent
+                        // FormHW as well, instead of going back to looking for a unit.
+                        escDisconnected = false;
+                        Close();
+                    }
+                }
+
+                newerrecordquantity = GetQuantityOfNewerFirmwareVersions();
+
+                // Defaults and the newer-version check are only consulted when recordnumber is
+                // below the count of firmware records. Otherwise the buttons that depend on
+                // database records are disabled.
+                if (recordnumber < newerrecordquantity)
+                {
+                    defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
+
+                    newerVersionExists = CompareDBToCurrentVersion();
+
+                    if (newerVersionExists)
+                    {
+                        GetAllFirmWareVersionsFromDB();
+                        databound = true;
+
+                        taskbarNotifier = CreateTaskBarNotifier();
+                    }
+                    else
+                    {
+                        textBoxUploadData.Text = "Current";
+                    }
+                }
+                else
+                {
+                    buttonDisplayDefaults.Enabled = false;
+                    buttonViewAllVersions.Enabled = false;
+                }
+
+                userUnformattedCurrentValues = GetCurrentSettings();
+
+
+                int versionForReadingThrottleProfiles = Convert.ToInt16(strdeviceVersion);
+                // The throttle-profile memory area is only read on firmware 30 or newer.
+                if (versionForReadingThrottleProfiles >= abletoreadthrottleprofilememoryarea)
+                {
+                    userThrottleProfileValues = GetThrottleProfiles();
+                }
+
+                ConvertValuesTakenFromESC(userUnformattedCurrentValues);
+
+                // Passing false tells the trackbar update that it is showing values read from the
+                // unit, so the sliders are moved to them.
+                bool doesNotConstituteResetDefaultsClick = false;
+                UpdateTrackbarsToShowNewValues(doesNotConstituteResetDefaultsClick);
+            }
+            else
+            {
+                String messageFromMsgBox;
+                messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains older \nsoftware that is not compatible with \nthis HotWire!  Select 'OK' to update it \nto the newest version.", 255, 0, 0);
+
+                if (messageFromMsgBox.Equals("1"))
+                {
+                    GetAllFirmWareVersionsFromDB();
+                    databound = true;
+                    DoAllTheStuffThatTheUpdateButtonNormallyDoes();
+                    if (!onlyMostRecentVersionIsInTheDB)
+                    {
+                        buttonViewAllVersions.Enabled = false;
+                    }
+                }
+                if (messageFromMsgBox.Equals("2"))
+                {
+                    int dlgBoxType = 3;
+                    messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox(dlgBoxType, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
+                    escDisconnected = false;
+                    Close();
+                }
+            }
         }
 
-        private void UpdateTrackbarsToShowNewValues(bool buttonwasused)
+        private void Form2_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // The form is hidden first, so the user does not see it while the parent form is told
+            // what to do next.
+            this.Visible = false;
+            frmhw = _stateMgr.GetFormReference();
+
+            // escDisconnected decides whether closing goes back to the parent's search for a unit
+            // or shuts the parent down too.
+            if (escDisconnected)
+            {
+                frmhw = _stateMgr.GetFormReference();
+                frmhw.TurnOnTimerToLookForESC();
+                e.Cancel = false;
+            }
+            else
+            {
+                _commDev = null;
+                e.Cancel = false;
+                frmhw.Close();
+            }
         }
 
-        private void buttonDisplayDefaults_Click(object sender, System.EventArgs e)
+        public void LoadGUISkins()
         {
+            string strCurDir = Application.StartupPath;
+            string strSkinFileName = strCurDir + "\\skf\\fx.skf";
+
+            // define licenkeys and decorations flag!!
+            SkinCrafter.Init();
+            SkinOb = new SkinCrafter();
+
+            SkinOb.InitLicenKeys("Sample Licensee", "", "licensee@company.example",
+                "YOUR-SKINCRAFTER-LICENSE-KEY");
+
+            SkinOb.InitDecoration(false);
+
+
+            // load the skin file
+            SkinOb.LoadSkinFromFile(strSkinFileName);
+
+            // apply the skin
+            SkinOb.ApplySkin();
         }
 
-        private void buttonViewAllVersions_Click(object sender, System.EventArgs e)
+        private string ExtractESCType()
         {
+            tmrClock.Enabled = false;
+            string devVersion;
+            string deviceVersion;
+            deviceVersion = _commDev.GetBootloaderVersion();
+            devVersion = deviceVersion.ToString();
+
+            // The first four characters of the bootloader string are the unit type ("B1F0" or
+            // "B1R0").
+            String escType = devVersion.Remove(4, 3);
+
+            tmrClock.Enabled = true;
+            return escType;
         }
 
-        private void buttonUpdateUserSettings_Click(object sender, System.EventArgs e)
+        private string ExtractCurrentVersion()
         {
+            tmrClock.Enabled = false;
+            string devVersion;
+            string deviceVersion;
+            deviceVersion = _commDev.GetBootloaderVersion();
+            devVersion = deviceVersion.ToString();
+
+            // Remove(0, 4) drops the four type characters and keeps the rest as the version text:
+            // "B1R0029" gives "029".
+            String currentversion = devVersion.Remove(0, 4);
+
+            textBoxCurrentVersion.Text = currentversion;
+            tmrClock.Enabled = true;
+            return currentversion;
         }
 
-        private void buttonGetCurrentValues_Click(object sender, System.EventArgs e)
+        /// <summary>
+        /// B1R0 shows its reverse-strength and reverse-type controls. The reverse-type row is drawn
+        /// on the brake-strength row, so the brake-strength controls are hidden in its place. The
+        /// built-in defaults take the B1R values.
+        /// </summary>
+        private void ShowB1RSettingsHideB1FSettings()
         {
+            trackBarBrakeStrength.Visible = false;
+            labelBrakeStrength.Visible = false;
+            labelBrakeStrengthLED.Visible = false;
+            downbutton8.Visible = false;
+            upbutton8.Visible = false;
+
+            trackBarReverseType.Visible = true;
+            labelReverseType.Visible = true;
+            labelReverseTypeLED.Visible = true;
+            downbutton4b.Visible = true;
+            upbutton4b.Visible = true;
+
+            trackBarReverseStrength.Visible = true;
+            labelReverseStrength.Visible = true;
+            labelReverseStrengthLED.Visible = true;
+            downbutton6.Visible = true;
+            upbutton6.Visible = true;
+
+            defaultvalues[brake_type] = DEF_RT_FOR_B1R;
+            defaultvalues[reverse_throttle_shift] = DEF_RS_FOR_B1R;
+            defaultvalues[punch_control] = DEF_CL_FOR_B1R;
         }
 
-        private void buttonDoUpdate_Click(object sender, System.EventArgs e)
+        public string GetDBConnectionString()
         {
-        }
+            string strConn;
+            string strCurDir = Application.StartupPath;
+            // The firmware database file sits next to the executable.
+            string strDBFileName = strCurDir + "\\lanravan2.esc";
 
-        private void tmrClock_Tick(object sender, EventArgs e)
-        {
+            strConn = "Provider=Microsoft.Jet.OLEDB.4.0;";
+
+            strConn += "Data Source=";
+            strConn += strDBFileName;
+
+            return strConn;
         }
     }
 }
