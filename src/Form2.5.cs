@@ -277,8 +277,10 @@ namespace SelnoMex
         #endregion
 
         #region Step Buttons
-        // Each < or > button moves the slider beside it one click, never past its MIN or MAX, and
-        // runs that slider's Scroll handler. A click at the limit does nothing.
+        // Each < or > button moves the slider beside it one click. Steps stop at the limit, so the
+        // trackbar value never leaves its MIN to MAX range; a click at the limit does nothing and
+        // skips the refresh. With batchUpdate true the refresh keeps the sliders where they are
+        // and sets the labels and lbl* fields from them.
 
         // Drag Brake
         private void downbutton0_Click(object sender, System.EventArgs e)
@@ -286,7 +288,8 @@ namespace SelnoMex
             if (trackBarDragBrake.Value > DBMIN)
             {
                 trackBarDragBrake.Value = trackBarDragBrake.Value - 1;
-                trackBarDragBrake_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -295,7 +298,8 @@ namespace SelnoMex
             if (trackBarDragBrake.Value < DBMAX)
             {
                 trackBarDragBrake.Value = trackBarDragBrake.Value + 1;
-                trackBarDragBrake_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -305,7 +309,8 @@ namespace SelnoMex
             if (trackBarNeutralWidth.Value > NWMIN)
             {
                 trackBarNeutralWidth.Value = trackBarNeutralWidth.Value - 1;
-                trackBarNeutralWidth_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -314,7 +319,8 @@ namespace SelnoMex
             if (trackBarNeutralWidth.Value < NWMAX)
             {
                 trackBarNeutralWidth.Value = trackBarNeutralWidth.Value + 1;
-                trackBarNeutralWidth_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -324,7 +330,8 @@ namespace SelnoMex
             if (trackBarCurrentLimit.Value > CLMIN)
             {
                 trackBarCurrentLimit.Value = trackBarCurrentLimit.Value - 1;
-                trackBarCurrentLimit_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -333,7 +340,8 @@ namespace SelnoMex
             if (trackBarCurrentLimit.Value < CLMAX)
             {
                 trackBarCurrentLimit.Value = trackBarCurrentLimit.Value + 1;
-                trackBarCurrentLimit_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -343,7 +351,8 @@ namespace SelnoMex
             if (trackBarPushControl.Value > PCMIN)
             {
                 trackBarPushControl.Value = trackBarPushControl.Value - 1;
-                trackBarPushControl_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -352,7 +361,8 @@ namespace SelnoMex
             if (trackBarPushControl.Value < PCMAX)
             {
                 trackBarPushControl.Value = trackBarPushControl.Value + 1;
-                trackBarPushControl_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -362,7 +372,8 @@ namespace SelnoMex
             if (trackBarThrottleProfile.Value > TPMIN)
             {
                 trackBarThrottleProfile.Value = trackBarThrottleProfile.Value - 1;
-                trackBarThrottleProfile_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -371,7 +382,8 @@ namespace SelnoMex
             if (trackBarThrottleProfile.Value < TPMAX)
             {
                 trackBarThrottleProfile.Value = trackBarThrottleProfile.Value + 1;
-                trackBarThrottleProfile_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -381,7 +393,8 @@ namespace SelnoMex
             if (trackBarBrakeProfile.Value > BPMIN)
             {
                 trackBarBrakeProfile.Value = trackBarBrakeProfile.Value - 1;
-                trackBarBrakeProfile_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -390,7 +403,8 @@ namespace SelnoMex
             if (trackBarBrakeProfile.Value < BPMAX)
             {
                 trackBarBrakeProfile.Value = trackBarBrakeProfile.Value + 1;
-                trackBarBrakeProfile_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -400,7 +414,8 @@ namespace SelnoMex
             if (trackBarVoltageCutoff.Value > VCMIN)
             {
                 trackBarVoltageCutoff.Value = trackBarVoltageCutoff.Value - 1;
-                trackBarVoltageCutoff_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -409,7 +424,8 @@ namespace SelnoMex
             if (trackBarVoltageCutoff.Value < VCMAX)
             {
                 trackBarVoltageCutoff.Value = trackBarVoltageCutoff.Value + 1;
-                trackBarVoltageCutoff_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -419,7 +435,8 @@ namespace SelnoMex
             if (trackBarBrakeStrength.Value > BSMIN)
             {
                 trackBarBrakeStrength.Value = trackBarBrakeStrength.Value - 1;
-                trackBarBrakeStrength_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -428,7 +445,8 @@ namespace SelnoMex
             if (trackBarBrakeStrength.Value < BSMAX)
             {
                 trackBarBrakeStrength.Value = trackBarBrakeStrength.Value + 1;
-                trackBarBrakeStrength_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -438,7 +456,8 @@ namespace SelnoMex
             if (trackBarReverseType.Value > RTMIN)
             {
                 trackBarReverseType.Value = trackBarReverseType.Value - 1;
-                trackBarReverseType_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -447,7 +466,8 @@ namespace SelnoMex
             if (trackBarReverseType.Value < RTMAX)
             {
                 trackBarReverseType.Value = trackBarReverseType.Value + 1;
-                trackBarReverseType_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -457,7 +477,8 @@ namespace SelnoMex
             if (trackBarReverseStrength.Value > RSMIN)
             {
                 trackBarReverseStrength.Value = trackBarReverseStrength.Value - 1;
-                trackBarReverseStrength_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
 
@@ -466,7 +487,8 @@ namespace SelnoMex
             if (trackBarReverseStrength.Value < RSMAX)
             {
                 trackBarReverseStrength.Value = trackBarReverseStrength.Value + 1;
-                trackBarReverseStrength_Scroll(sender, e);
+                bool batchUpdate = true;
+                UpdateTrackbarsToShowNewValues(batchUpdate);
             }
         }
         #endregion
