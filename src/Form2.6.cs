@@ -37,14 +37,21 @@ namespace SelnoMex
                 //drag brake
                 tempByte = ConvertValuesToGiveToESC_Drag_Brake(tempByte);
 
-                //brake strength
-                tempByte = ConvertValuesToGiveToESC_Brake_Strength(tempByte);
+                // A B1R0 shows reverse strength and type in place of brake strength, a B1F0 only
+                // brake strength; the bytes of the hidden controls are kept from the fill above.
+                if (strdeviceType == "B1R0")
+                {
+                    //reverse strength
+                    tempByte = ConvertValuesToGiveToESC_Reverse_Strength(tempByte);
 
-                //reverse strength
-                tempByte = ConvertValuesToGiveToESC_Reverse_Strength(tempByte);
-
-                //reverse type
-                tempByte = ConvertValuesToGiveToESC_Reverse_Type(tempByte);
+                    //reverse type
+                    tempByte = ConvertValuesToGiveToESC_Reverse_Type(tempByte);
+                }
+                else
+                {
+                    //brake strength
+                    tempByte = ConvertValuesToGiveToESC_Brake_Strength(tempByte);
+                }
 
                 //throttle profile and brake profile
                 tempByte = ConvertValuesToGiveToESC_Throttle_Profile(tempByte);
@@ -278,13 +285,13 @@ namespace SelnoMex
                 numericUpDown1.Value = (decimal)(VC_VOLT_MIN + (formattedForTrackbarCurrentUserValues[custom_v_cutoff] - VC_MINIMUM) * (VC_VOLT_MAX - VC_VOLT_MIN) / (VC_MAXIMUM - VC_MINIMUM));
             }
 
+            // The LED texts are those the sliders' Scroll handlers show.
             lblDB = trackBarDragBrake.Value;
-            // The lowest position (DBMIN) means the drag brake is disabled, so it shows as "Off".
             labelDragBrakeLED.Text = (lblDB == DBMIN) ? "Off" : lblDB.ToString();
             labelDragBrakeLED.BackColor = System.Drawing.Color.Black;
 
             lblNW = trackBarNeutralWidth.Value;
-            labelNeutralWidthLED.Text = lblNW.ToString();
+            labelNeutralWidthLED.Text = (lblNW == NWMIN) ? "Min" : lblNW.ToString();
             labelNeutralWidthLED.BackColor = System.Drawing.Color.Black;
 
             lblCL = trackBarCurrentLimit.Value;
@@ -293,38 +300,38 @@ namespace SelnoMex
             labelCurrentLimitLED.BackColor = System.Drawing.Color.Black;
 
             lblPC = trackBarPushControl.Value;
-            labelPushControlLED.Text = lblPC.ToString();
+            labelPushControlLED.Text = (lblPC == PCMIN) ? "Off" : lblPC.ToString();
             labelPushControlLED.BackColor = System.Drawing.Color.Black;
 
             lblVC = trackBarVoltageCutoff.Value;
+            labelVoltageCutoffLED.Text = (lblVC == VCMIN) ? "Off" : lblVC.ToString() + "S";
             // Only the custom cutoff (the top position) shows the voltage box.
-            switch (lblVC)
-            {
-                case 1: labelVoltageCutoffLED.Text = "Off"; numericUpDown1.Visible = false; break;
-                case 2: labelVoltageCutoffLED.Text = "2S"; numericUpDown1.Visible = false; break;
-                case 3: labelVoltageCutoffLED.Text = "3S"; numericUpDown1.Visible = false; break;
-                case 4: labelVoltageCutoffLED.Text = "C"; numericUpDown1.Visible = true; break;
-            }
+            numericUpDown1.Visible = (lblVC == VCMAX);
             labelVoltageCutoffLED.BackColor = System.Drawing.Color.Black;
 
             lblTP = trackBarThrottleProfile.Value;
-            labelThrottleProfileLED.Text = lblTP.ToString();
+            labelThrottleProfileLED.Text = (lblTP == TPMAX) ? "C1" : lblTP.ToString();
             labelThrottleProfileLED.BackColor = System.Drawing.Color.Black;
 
             lblBP = trackBarBrakeProfile.Value;
-            labelBrakeProfileLED.Text = lblBP.ToString();
+            labelBrakeProfileLED.Text = (lblBP == BPMAX) ? "C1" : lblBP.ToString();
             labelBrakeProfileLED.BackColor = System.Drawing.Color.Black;
 
             lblRT = trackBarReverseType.Value;
-            labelReverseTypeLED.Text = lblRT.ToString();
+            switch (lblRT)
+            {
+                case 1: labelReverseTypeLED.Text = "FW"; break;
+                case 2: labelReverseTypeLED.Text = "F/R"; break;
+                default: labelReverseTypeLED.Text = "DL"; break;
+            }
             labelReverseTypeLED.BackColor = System.Drawing.Color.Black;
 
             lblRS = trackBarReverseStrength.Value;
-            labelReverseStrengthLED.Text = lblRS.ToString();
+            labelReverseStrengthLED.Text = (lblRS == RSMIN) ? "Off" : lblRS.ToString();
             labelReverseStrengthLED.BackColor = System.Drawing.Color.Black;
 
             lblBS = trackBarBrakeStrength.Value;
-            labelBrakeStrengthLED.Text = lblBS.ToString();
+            labelBrakeStrengthLED.Text = (lblBS == BSMIN) ? "Off" : lblBS.ToString();
             labelBrakeStrengthLED.BackColor = System.Drawing.Color.Black;
         }
 
