@@ -409,15 +409,18 @@ namespace SelnoMex
 				dAdapter.TableMappings.Add("Table", "Firmware");
 				dAdapter.Fill(dset);
 				dviewmanager = dset.DefaultViewManager;
-				comboBoxFirmwareVersions.DataSource = dviewmanager;
-				comboBoxFirmwareVersions.DisplayMember = "Firmware.release_version";
+				// The list and the text boxes share one view of the Firmware rows, so picking a
+				// version in the list moves the text boxes to that row.
+				DataView firmwareView = dviewmanager.CreateDataView(dset.Tables["Firmware"]);
+				comboBoxFirmwareVersions.DataSource = firmwareView;
+				comboBoxFirmwareVersions.DisplayMember = "release_version";
 				// The bindings are added on every call, so callers call this only while
 				// databound is false.
-				textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-				textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-				textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-				textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-				textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+				textBoxUploadData.DataBindings.Add("Text", firmwareView, "esc_name");
+				textBoxData1.DataBindings.Add("Text", firmwareView, "data1");
+				textBoxData2.DataBindings.Add("Text", firmwareView, "data2");
+				textBoxData3.DataBindings.Add("Text", firmwareView, "data3");
+				textBoxDefaultKey.DataBindings.Add("Text", firmwareView, "default_key");
 				buttonDoUpdate.Enabled=true;
 				myConn.Close();
 			}
