@@ -247,8 +247,8 @@ namespace SelnoMex
             upbutton6.Visible = true;
 
             defaultvalues[brake_type] = DEF_RT_FOR_B1R;
-            defaultvalues[brake_throttle_shift] = DEF_RS2_FOR_B1R;
-            defaultvalues[reverse_throttle_shift] = DEF_RS_FOR_B1R;
+            defaultvalues[brake_throttle_shift] = DEF_RS_FOR_B1R;
+            defaultvalues[reverse_throttle_shift] = DEF_RS2_FOR_B1R;
             defaultvalues[punch_control] = DEF_CL_FOR_B1R;
         }
 

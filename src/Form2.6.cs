@@ -113,23 +113,22 @@ namespace SelnoMex
             return tempVals;
         }
 
+        /// <summary>
+        /// The percentage settings (drag brake, brake strength, reverse strength, current limit)
+        /// use 0-255 for 0-100: the B1R defaults put 0xFF where the slider default is 100.
+        /// </summary>
         private byte[] ConvertValuesToGiveToESC_Brake_Strength(byte[] vals)
         {
             byte[] tempVals = vals;
-            long tempLong = Convert.ToInt16((double)lblBS * 1.28);
-            byte tempByte = (byte)tempLong;
-            if (tempByte > 128)
-            {
-                tempByte = 128;
-            }
-            tempVals[brake_throttle_shift] = tempByte;
+            long tempLong = Convert.ToInt16((double)lblBS * 2.55);
+            tempVals[brake_throttle_shift] = (byte)tempLong;
             return tempVals;
         }
 
         private byte[] ConvertValuesToGiveToESC_Reverse_Strength(byte[] vals)
         {
             byte[] tempVals = vals;
-            // DEF_RS_FOR_B1R (0xFF) is RSDEFAULT (100), so 0..100 is stored as 0..255.
+            // DEF_RS2_FOR_B1R (0xFF) is RSDEFAULT (100), so 0..100 is stored as 0..255.
             long tempLong = Convert.ToInt16((double)lblRS * 2.55);
             tempVals[reverse_throttle_shift] = (byte)tempLong;
             return tempVals;
@@ -216,7 +215,7 @@ namespace SelnoMex
             {
                 formattedForTrackbarCurrentUserValues[flash_init_val] = tempBy[flash_init_val];
                 ConvertValuesTakenFromESC_Setting(brake_type, tempBy[brake_type], RTMIN, RTMAX, RTDEFAULT);
-                ConvertValuesTakenFromESC_Setting(brake_throttle_shift, Convert.ToInt16(tempBy[brake_throttle_shift] / 1.28), BSMIN, BSMAX, BSDEFAULT);
+                ConvertValuesTakenFromESC_Setting(brake_throttle_shift, Convert.ToInt16(tempBy[brake_throttle_shift] / 2.55), BSMIN, BSMAX, BSDEFAULT);
                 ConvertValuesTakenFromESC_Setting(reverse_throttle_shift, Convert.ToInt16(tempBy[reverse_throttle_shift] / 2.55), RSMIN, RSMAX, RSDEFAULT);
                 ConvertValuesTakenFromESC_Voltage_Cutoff(tempBy);
                 ConvertValuesTakenFromESC_Setting(drag_brake, Convert.ToInt16(tempBy[drag_brake] / 2.55), DBMIN, DBMAX, DBDEFAULT);
