@@ -753,8 +753,9 @@ namespace SelnoMex
         }
         #endregion
 
-        // The Import/Save/Edit profile buttons are never shown, so these handlers only satisfy the
-        // designer's wiring.
+        // Importing, saving and editing a profile are not jobs of this screen: FormFX's designer
+        // hides the same three buttons and no code shows them. These handlers only satisfy the
+        // designer's wiring; a click does nothing.
         private void buttonLoadProfile_Click(object sender, System.EventArgs e) { }
         private void buttonSaveProfile_Click(object sender, System.EventArgs e) { }
         private void buttonThrottleProfile_Click(object sender, System.EventArgs e) { }
