@@ -506,8 +506,8 @@ namespace SelnoMex
             int lblDR_temp = trackBarDragBrake.Value;			// Get the current value of the trackbar
             string strDragBrakeLED = lblDR_temp.ToString();
             labelDragBrakeLED.Text = strDragBrakeLED;
-            // Red marks drag brake as the field just set from the menu. The other listed LEDs are
-            // reset to black first.
+            // Red marks drag brake as the field just set from the menu (the other listed LEDs are
+            // reset to black first), until the refresh below paints every LED black again.
             labelDragBrakeLED.BackColor = Color.Red;
             bool batchUpdate = true;
             UpdateTrackbarsToShowNewValues(batchUpdate);
