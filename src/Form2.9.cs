@@ -506,8 +506,8 @@ namespace SelnoMex
             int lblDR_temp = trackBarDragBrake.Value;			// Get the current value of the trackbar
             string strDragBrakeLED = lblDR_temp.ToString();
             labelDragBrakeLED.Text = strDragBrakeLED;
-            // Red marks drag brake as the field just set from the menu. The other listed LEDs are
-            // reset to black first.
+            // Red marks drag brake as the field just set from the menu (the other listed LEDs are
+            // reset to black first), until the refresh below paints every LED black again.
             labelDragBrakeLED.BackColor = Color.Red;
             bool batchUpdate = true;
             UpdateTrackbarsToShowNewValues(batchUpdate);
@@ -753,8 +753,9 @@ namespace SelnoMex
         }
         #endregion
 
-        // The Import/Save/Edit profile buttons are never shown, so these handlers only satisfy the
-        // designer's wiring.
+        // Importing, saving and editing a profile are not jobs of this screen: FormFX's designer
+        // hides the same three buttons and no code shows them. These handlers only satisfy the
+        // designer's wiring; a click does nothing.
         private void buttonLoadProfile_Click(object sender, System.EventArgs e) { }
         private void buttonSaveProfile_Click(object sender, System.EventArgs e) { }
         private void buttonThrottleProfile_Click(object sender, System.EventArgs e) { }
