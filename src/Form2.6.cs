@@ -84,6 +84,11 @@ namespace SelnoMex
 
         }
 
+        /// <summary>
+        /// Fill the four blocks written (bytes 0-31) from the defaults or the last read. The
+        /// built-in defaultvalues hold only the 24 settings bytes, and a failed read returns them,
+        /// so the copy stops at the end of the source.
+        /// </summary>
         private byte[] ConvertValuesToGiveToESC_Load_Defaults(byte[] vals)
         {
             byte[] tempVals = vals;
@@ -97,7 +102,7 @@ namespace SelnoMex
         private byte[] ConvertValuesToGiveToESC_Merge_User_Values(byte[] vals)
         {
             byte[] tempVals = vals;
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < 32 && i < userUnformattedCurrentValues.Length; i++)
             {
                 tempVals[i] = userUnformattedCurrentValues[i];
             }
