@@ -2,7 +2,10 @@
 // (ShowBox with OK/Cancel, and its countdown variant). Only the members the program calls.
 // The box runs its own modal loop on the calling thread, worker threads included.
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CustomMessageBox
@@ -12,7 +15,7 @@ namespace CustomMessageBox
         private Label labelText;
         private Button buttonOK;
         private Button buttonCancel;
-        private Timer timerCountdown;
+        private int countdownSeconds;
         private string result = "2";
 
         private MyMessageBox(int seconds, string text, int r, int g, int b)
@@ -52,14 +55,7 @@ namespace CustomMessageBox
             Text = "HotWire";
             AcceptButton = buttonOK;
 
-            if (seconds > 0)
-            {
-                // the countdown variant closes itself and answers OK
-                timerCountdown = new Timer();
-                timerCountdown.Interval = seconds * 1000;
-                timerCountdown.Tick += new EventHandler(buttonOK_Click);
-                timerCountdown.Start();
-            }
+            countdownSeconds = seconds;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -74,12 +70,6 @@ namespace CustomMessageBox
             Close();
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            if (timerCountdown != null) timerCountdown.Stop();
-            base.OnFormClosed(e);
-        }
-
         // Modal box with OK and Cancel: "1" for OK, "2" for Cancel or the close box.
         public static string ShowBox(string text, int r, int g, int b)
         {
@@ -91,8 +81,44 @@ namespace CustomMessageBox
         {
             using (MyMessageBox box = new MyMessageBox(seconds, text, r, g, b))
             {
-                box.ShowDialog();
+                // Modal on the calling thread only, as on Windows: that thread's other windows are disabled while
+                // the box runs its own loop here. (Mono's ShowDialog would disable the windows of every thread
+                // and, while it is the active form, make every other window ignore Close.)
+                List<Form> disabled = new List<Form>();
+                foreach (Form f in OpenForms())
+                    if (f != box && !f.InvokeRequired && f.Enabled)
+                        disabled.Add(f);
+                foreach (Form f in disabled)
+                    f.Enabled = false;
+                box.Show();
+                Stopwatch shown = Stopwatch.StartNew();
+                while (!box.IsDisposed && box.Visible)
+                {
+                    // the countdown variant closes itself and answers OK
+                    if (box.countdownSeconds > 0 && shown.Elapsed.TotalSeconds >= box.countdownSeconds)
+                        box.buttonOK_Click(box, EventArgs.Empty);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                foreach (Form f in disabled)
+                    if (!f.IsDisposed)
+                        f.Enabled = true;
                 return box.result;
+            }
+        }
+
+        private static Form[] OpenForms()
+        {
+            // other threads open and close forms meanwhile
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
     }

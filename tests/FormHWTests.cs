@@ -37,16 +37,21 @@ namespace SelnoMex.Tests
 
         public void Dispose()
         {
-            if (program != null && program.IsAlive)
+            // ends the program as a user would: boxes answered Cancel, then the top window closed, until it ends
+            if (program != null)
                 using (Ui.AutoAnswer(false))
-                {
-                    foreach (Form f in Ui.OpenForms().Where(f => !f.IsDisposed))
-                        f.BeginInvoke(new MethodInvoker(f.Close));
-                    program.Join(20000);
-                }
+                    for (int i = 0; i < 30 && program.IsAlive; i++)
+                    {
+                        List<Form> open = Ui.OpenForms();
+                        if (!open.Any(f => f is CustomMessageBox.MyMessageBox || f.Modal))
+                            foreach (Form f in open)
+                                f.BeginInvoke(new MethodInvoker(f.Close));
+                        program.Join(1000);
+                    }
             if (device != null) device.Dispose();
             if (web != null) web.Dispose();
             if (site != null) Directory.Delete(site, true);
+            Assert.False(program != null && program.IsAlive, "the program did not end");
             lock (errors) Assert.Empty(errors);
         }
 
@@ -94,6 +99,20 @@ namespace SelnoMex.Tests
         {
             Button b = (Button)form.Controls[button];
             form.BeginInvoke(new MethodInvoker(b.PerformClick));
+        }
+
+        // the screen has loaded: the boxes it shows on the way are answered, and none has been open for a second
+        static void Settle()
+        {
+            using (Ui.AutoAnswer())
+            {
+                DateTime quiet = DateTime.Now;
+                Ui.WaitFor(() =>
+                {
+                    if (Ui.OpenForms().Any(f => f is CustomMessageBox.MyMessageBox)) quiet = DateTime.Now;
+                    return (DateTime.Now - quiet).TotalSeconds > 1;
+                });
+            }
         }
 
         void Ends()
@@ -199,6 +218,7 @@ namespace SelnoMex.Tests
             Plug("8STM212");
             FormHW hw = Start();
             Form r1 = Shown<FormR1>();
+            Settle();
             device.EscId = null;
             Ui.Answer("ESC Disconnected!");
             Ui.WaitFor(() => r1.IsDisposed && hw.Visible);
