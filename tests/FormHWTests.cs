@@ -206,10 +206,22 @@ namespace SelnoMex.Tests
         public void ABrokenDatabaseShowsItCannotUpdateAndTheProgramWatchesOn()
         {
             File.WriteAllText(Path.Combine(Application.StartupPath, "lanravan2.esc"), "");
-            Start(null);
-            Ui.Answer("will NOT support updating");
-            Ui.Answer("Unable to find the HotWire!");
-            Ends();
+            TextWriter console = Console.Out;
+            StringWriter written = new StringWriter();
+            Console.SetOut(written);
+            try
+            {
+                Start(null);
+                Ui.Answer("will NOT support updating");
+                Ui.Answer("Unable to find the HotWire!");
+                Ends();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            // the failing SELECT raised OleDbException, which CheckDBForHotWireVersion reports
+            Assert.Contains("OleDbException", written.ToString());
         }
 
         [Fact]
