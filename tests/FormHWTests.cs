@@ -16,23 +16,23 @@ namespace SelnoMex.Tests
     /// </summary>
     public class FormHWTests : IDisposable
     {
-        static readonly List<Exception> errors = new List<Exception>();
-
-        static FormHWTests()
-        {
-            Application.ThreadException += (s, e) => { lock (errors) errors.Add(e.Exception); };
-        }
-
         HotWireDevice.Server device;
         WebSite.Server web;
         string site;
         Thread program;
+        readonly List<Exception> errors = new List<Exception>();
 
         public FormHWTests()
         {
             AppFiles.Install();
             Ui.Seen.Clear();
-            lock (errors) errors.Clear();
+            // an exception escaping one of the program's event handlers fails the test
+            Application.ThreadException += Failed;
+        }
+
+        void Failed(object sender, ThreadExceptionEventArgs e)
+        {
+            lock (errors) errors.Add(e.Exception);
         }
 
         public void Dispose()
@@ -48,6 +48,7 @@ namespace SelnoMex.Tests
                                 f.BeginInvoke(new MethodInvoker(f.Close));
                         program.Join(1000);
                     }
+            Application.ThreadException -= Failed;
             if (device != null) device.Dispose();
             if (web != null) web.Dispose();
             if (site != null) Directory.Delete(site, true);
