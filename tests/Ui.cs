@@ -153,6 +153,8 @@ namespace SelnoMex.Tests
 
         static string Click(MyMessageBox box, bool ok)
         {
+            // a box under another box on its thread can't be clicked until that one is answered
+            if (!box.Enabled) return null;
             lock (clicked)
                 if (!clicked.Add(box)) return null;
             string text = TextOf(box);
