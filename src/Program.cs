@@ -8,7 +8,7 @@ namespace SelnoMex
         [STAThread]
         static void Main()
         {
-            Application.Run(new Form());
+            Application.Run(new FormHW());
         }
     }
 }
