@@ -16,37 +16,43 @@ namespace SelnoMex.Tests
     /// </summary>
     public class FormHWTests : IDisposable
     {
-        static readonly List<Exception> errors = new List<Exception>();
-
-        static FormHWTests()
-        {
-            Application.ThreadException += (s, e) => { lock (errors) errors.Add(e.Exception); };
-        }
-
         HotWireDevice.Server device;
         WebSite.Server web;
         string site;
         Thread program;
+        readonly List<Exception> errors = new List<Exception>();
 
         public FormHWTests()
         {
             AppFiles.Install();
             Ui.Seen.Clear();
-            lock (errors) errors.Clear();
+            // an exception escaping one of the program's event handlers fails the test
+            Application.ThreadException += Failed;
+        }
+
+        void Failed(object sender, ThreadExceptionEventArgs e)
+        {
+            lock (errors) errors.Add(e.Exception);
         }
 
         public void Dispose()
         {
-            if (program != null && program.IsAlive)
+            // ends the program as a user would: boxes answered Cancel, then the top window closed, until it ends
+            if (program != null)
                 using (Ui.AutoAnswer(false))
-                {
-                    foreach (Form f in Ui.OpenForms().Where(f => !f.IsDisposed))
-                        f.BeginInvoke(new MethodInvoker(f.Close));
-                    program.Join(20000);
-                }
+                    for (int i = 0; i < 30 && program.IsAlive; i++)
+                    {
+                        List<Form> open = Ui.OpenForms();
+                        if (!open.Any(f => f is CustomMessageBox.MyMessageBox || f.Modal))
+                            foreach (Form f in open)
+                                f.BeginInvoke(new MethodInvoker(f.Close));
+                        program.Join(1000);
+                    }
+            Application.ThreadException -= Failed;
             if (device != null) device.Dispose();
             if (web != null) web.Dispose();
             if (site != null) Directory.Delete(site, true);
+            Assert.False(program != null && program.IsAlive, "the program did not end");
             lock (errors) Assert.Empty(errors);
         }
 
@@ -94,6 +100,20 @@ namespace SelnoMex.Tests
         {
             Button b = (Button)form.Controls[button];
             form.BeginInvoke(new MethodInvoker(b.PerformClick));
+        }
+
+        // the screen has loaded: the boxes it shows on the way are answered, and none has been open for a second
+        static void Settle()
+        {
+            using (Ui.AutoAnswer())
+            {
+                DateTime quiet = DateTime.Now;
+                Ui.WaitFor(() =>
+                {
+                    if (Ui.OpenForms().Any(f => f is CustomMessageBox.MyMessageBox)) quiet = DateTime.Now;
+                    return (DateTime.Now - quiet).TotalSeconds > 1;
+                });
+            }
         }
 
         void Ends()
@@ -187,10 +207,22 @@ namespace SelnoMex.Tests
         public void ABrokenDatabaseShowsItCannotUpdateAndTheProgramWatchesOn()
         {
             File.WriteAllText(Path.Combine(Application.StartupPath, "lanravan2.esc"), "");
-            Start(null);
-            Ui.Answer("will NOT support updating");
-            Ui.Answer("Unable to find the HotWire!");
-            Ends();
+            TextWriter console = Console.Out;
+            StringWriter written = new StringWriter();
+            Console.SetOut(written);
+            try
+            {
+                Start(null);
+                Ui.Answer("will NOT support updating");
+                Ui.Answer("Unable to find the HotWire!");
+                Ends();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            // the failing SELECT raised OleDbException, which CheckDBForHotWireVersion reports
+            Assert.Contains("OleDbException", written.ToString());
         }
 
         [Fact]
@@ -199,6 +231,7 @@ namespace SelnoMex.Tests
             Plug("8STM212");
             FormHW hw = Start();
             Form r1 = Shown<FormR1>();
+            Settle();
             device.EscId = null;
             Ui.Answer("ESC Disconnected!");
             Ui.WaitFor(() => r1.IsDisposed && hw.Visible);
