@@ -189,11 +189,10 @@ namespace SelnoMex
                 this.numericUpDown1.Visible = false;
             }
             // The top position means a custom cutoff entered in numericUpDown1, which sits over
-            // the LED, instead of a cell count.
+            // the LED.
             if (trackBarValueVC == VCMAX)
             {
                 this.numericUpDown1.Visible = true;
-                labelVoltageCutoffLED.Text = "C";
                 labelVoltageCutoffLED.BackColor = Color.Black;
             }
 
@@ -201,8 +200,8 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// Shown for FXR only. The LED shows the position, which is the LED number of the menu's
-        /// reverse types: 1 reverse lockout, 2 immediate reverse, 3 reverse delay.
+        /// Shown for FXR only. The LED shows the reverse type of the position, as the slider
+        /// refresh does: 1 reverse lockout (FW), 2 immediate reverse (F/R), 3 reverse delay (DL).
         /// </summary>
         private void trackBarReverseType_Scroll(object sender, System.EventArgs e)
         {
@@ -217,7 +216,18 @@ namespace SelnoMex
             labelThrottleProfileLED.BackColor = Color.Black;
             int trackBarValueRT = trackBarReverseType.Value;
             lblRT = trackBarValueRT;
-            labelReverseTypeLED.Text = trackBarValueRT.ToString();
+            switch (trackBarValueRT)
+            {
+                case 1:
+                    labelReverseTypeLED.Text = "FW";
+                    break;
+                case 2:
+                    labelReverseTypeLED.Text = "F/R";
+                    break;
+                default:
+                    labelReverseTypeLED.Text = "DL";
+                    break;
+            }
         }
 
         // THROTTLE PROFILE
