@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using HotWireDevice;
 using Xunit;
@@ -64,32 +63,7 @@ namespace SelnoMex.Tests
 
         void Slide(string name, int value)
         {
-            TrackBar bar = Bar(name);
-            bar.Value = value;
-            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(bar, new object[] { EventArgs.Empty });
-        }
-
-        static void AnswerWindowsBox(string title, string button)
-        {
-            new Thread(() =>
-            {
-                for (int i = 0; i < 1200; i++)
-                {
-                    try
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
-                        if (box != null)
-                        {
-                            box.BeginInvoke((MethodInvoker)(() =>
-                                box.Controls.OfType<Button>().First(b => b.Text.Contains(button)).PerformClick()));
-                            return;
-                        }
-                    }
-                    catch (InvalidOperationException) { }
-                    Thread.Sleep(50);
-                }
-            }) { IsBackground = true }.Start();
+            Ui.Drag(Bar(name), value);
         }
 
         void Click(string button)
@@ -190,8 +164,9 @@ namespace SelnoMex.Tests
             _server.EscId = null;
             // The test's FormHW is shown here for the first time, so its Load asks whether to check
             // for updates (a Windows message box); the user says No.
-            AnswerWindowsBox("Check For Updates", "No");
-            Ui.Answer("ESC Disconnected", true, 30);
+            using (Ui.AutoAnswer())
+                Ui.Press("Check For Updates", "No", 30);
+            Assert.Contains(Ui.Seen, t => t.Contains("ESC Disconnected"));
             Ui.WaitFor(() => _fx.IsDisposed && _hw.Visible);
         }
     }

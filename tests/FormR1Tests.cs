@@ -108,9 +108,7 @@ namespace SelnoMex.Tests
         // Dragging a slider: its value changes, then it raises Scroll.
         void Slide(string trackBar, int value)
         {
-            TrackBar t = Get<TrackBar>(trackBar);
-            t.Value = value;
-            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { EventArgs.Empty });
+            Ui.Drag(Get<TrackBar>(trackBar), value);
         }
 
         void Menu(string trackBar, string item)

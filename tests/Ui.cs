@@ -51,6 +51,14 @@ namespace SelnoMex.Tests
                                  box => Click((MyMessageBox)box, ok), "a box with \"" + textPart + "\"", seconds);
         }
 
+        /// <summary>What a drag does: the slider moves and raises Scroll.</summary>
+        public static void Drag(TrackBar slider, int value)
+        {
+            slider.Value = value;
+            typeof(TrackBar).GetMethod("OnScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(slider, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Pumps until a standard WinForms MessageBox with this caption is open and clicks the button.</summary>
         public static void Press(string caption, string button, int seconds = 20)
         {
