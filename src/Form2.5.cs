@@ -273,6 +273,22 @@ namespace SelnoMex
         }
 
         /// <summary>
+        /// Writes the 64 throttle-profile bytes to the eight blocks GetThrottleProfiles reads, on
+        /// firmware that has them (abletoreadthrottleprofilememoryarea, 30, or newer).
+        /// </summary>
+        private void SendThrottleProfilesToESC()
+        {
+            if (Convert.ToInt16(strdeviceVersion) < abletoreadthrottleprofilememoryarea)
+                return;
+            for (int n = 0; n < 8; n++)
+            {
+                byte[] real = new byte[8];
+                Array.Copy(userThrottleProfileValues, n * 8, real, 0, 8);
+                _commDev.SetProgramValues(throttleprofilememoryaddress + n, real, 0);
+            }
+        }
+
+        /// <summary>
         /// Writes the settings blocks 0 to 3 (bytes 0-31, which hold the 24 settings bytes).
         /// </summary>
         private void SendFormattedSettingsToESC(byte[] vals)

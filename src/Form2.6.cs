@@ -421,6 +421,7 @@ namespace SelnoMex
                     bool boolTimingDependant = true;
                     values = ConvertValuesToGiveToESC(boolTimingDependant);
                     _commDev.EraseProgramValues();
+                    SendThrottleProfilesToESC();
                     SendFormattedSettingsToESC(values);
                 }
             }

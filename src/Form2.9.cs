@@ -753,11 +753,106 @@ namespace SelnoMex
         }
         #endregion
 
-        // Importing, saving and editing a profile are not jobs of this screen: FormFX's designer
-        // hides the same three buttons and no code shows them. These handlers only satisfy the
-        // designer's wiring; a click does nothing.
-        private void buttonLoadProfile_Click(object sender, System.EventArgs e) { }
-        private void buttonSaveProfile_Click(object sender, System.EventArgs e) { }
-        private void buttonThrottleProfile_Click(object sender, System.EventArgs e) { }
+        #region Profile Files And Throttle Profile Editor
+        /// <summary>
+        /// A profile file (.tek) holds the settings blocks Apply Settings writes (bytes 0-31),
+        /// then the 64 throttle-profile bytes, forward then reverse.
+        /// </summary>
+        private const int profileSettingsLength = 32;
+        private const int profileThrottleLength = 64;
+
+        // Shows a profile file's settings the way Show Defaults shows the defaults and keeps its
+        // throttle profile; nothing reaches the ESC until Apply Settings.
+        private void buttonLoadProfile_Click(object sender, System.EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            try
+            {
+                byte[] profile = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
+                byte[] throttle = new byte[profileThrottleLength];
+                // A file too short to be a profile throws here, before anything is shown.
+                Array.Copy(profile, profileSettingsLength, throttle, 0, profileThrottleLength);
+                userThrottleProfileValues = throttle;
+                ConvertValuesTakenFromESC(profile);
+                UpdateTrackbarsToShowNewValues(false);
+            }
+            catch
+            {
+                CustomMessageBox.MyMessageBox.ShowBox("Unable to import the selected profile!", 192, 192, 192);
+            }
+        }
+
+        // Saves the shown settings and the throttle profile to a file; nothing is written to the ESC.
+        private void buttonSaveProfile_Click(object sender, System.EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.DefaultExt = openFileDialog1.DefaultExt;
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            try
+            {
+                byte[] profile = new byte[profileSettingsLength + profileThrottleLength];
+                Array.Copy(ConvertValuesToGiveToESC(true), profile, profileSettingsLength);
+                Array.Copy(userThrottleProfileValues, 0, profile, profileSettingsLength, profileThrottleLength);
+                System.IO.File.WriteAllBytes(saveFileDialog1.FileName, profile);
+            }
+            catch
+            {
+                CustomMessageBox.MyMessageBox.ShowBox("Unable to save this profile!", 192, 192, 192);
+            }
+        }
+
+        // The Custom Throttle Profile Editor: the 32 forward and 32 reverse throttle-curve points,
+        // 0-255 each. OK keeps the changes for Apply Settings to write, Cancel drops them.
+        private void buttonThrottleProfile_Click(object sender, System.EventArgs e)
+        {
+            Form editor = new Form();
+            editor.Text = "Custom Throttle Profile Editor";
+            editor.FormBorderStyle = FormBorderStyle.FixedDialog;
+            editor.StartPosition = FormStartPosition.CenterScreen;
+            editor.ClientSize = new Size(460, 310);
+            NumericUpDown[] points = new NumericUpDown[profileThrottleLength];
+            for (int i = 0; i < profileThrottleLength; i++)
+            {
+                if (i % 32 == 0)
+                {
+                    Label title = new Label();
+                    title.Text = (i == 0) ? "Forward" : "Reverse";
+                    title.Location = new Point(8, 8 + (i / 32) * 130);
+                    editor.Controls.Add(title);
+                }
+                points[i] = new NumericUpDown();
+                points[i].Maximum = 255;
+                points[i].Value = userThrottleProfileValues[i];
+                points[i].Location = new Point(8 + (i % 8) * 56, 30 + (i / 32) * 130 + (i % 32 / 8) * 26);
+                points[i].Width = 50;
+                editor.Controls.Add(points[i]);
+            }
+            Button buttonOK = new Button();
+            buttonOK.Text = "OK";
+            buttonOK.DialogResult = DialogResult.OK;
+            buttonOK.Location = new Point(290, 278);
+            Button buttonCancel = new Button();
+            buttonCancel.Text = "Cancel";
+            buttonCancel.DialogResult = DialogResult.Cancel;
+            buttonCancel.Location = new Point(374, 278);
+            editor.Controls.Add(buttonOK);
+            editor.Controls.Add(buttonCancel);
+            editor.AcceptButton = buttonOK;
+            editor.CancelButton = buttonCancel;
+
+            if (editor.ShowDialog(this) == DialogResult.OK)
+            {
+                byte[] edited = new byte[profileThrottleLength];
+                for (int i = 0; i < profileThrottleLength; i++)
+                {
+                    edited[i] = (byte)points[i].Value;
+                }
+                userThrottleProfileValues = edited;
+            }
+            editor.Dispose();
+        }
+        #endregion
     }
 }

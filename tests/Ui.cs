@@ -59,17 +59,30 @@ namespace SelnoMex.Tests
                 .Invoke(slider, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Pumps until a standard WinForms MessageBox with this caption is open and clicks the button.</summary>
-        public static void Press(string caption, string button, int seconds = 20)
+        /// <summary>
+        /// Pumps until a standard WinForms MessageBox or dialog with this caption is open and clicks the button,
+        /// after filling it in (on its own thread) with fill, if given.
+        /// </summary>
+        public static void Press(string caption, string button, int seconds = 20, Action<Form> fill = null)
         {
             ClickWhenOpen(() => OpenForms().FirstOrDefault(f => !(f is MyMessageBox) && f.Text == caption),
                           box =>
                           {
                               Button b = box.Controls.OfType<Button>().First(x => x.Text.Replace("&", "") == button);
                               lock (Seen) Seen.Add(caption);
-                              box.BeginInvoke(new MethodInvoker(b.PerformClick));
+                              box.BeginInvoke(new MethodInvoker(() =>
+                              {
+                                  if (fill != null) fill(box);
+                                  b.PerformClick();
+                              }));
                               return caption;
                           }, "a MessageBox \"" + caption + "\"", seconds);
+        }
+
+        /// <summary>Answers a file dialog ("Open", "Save As") with this file.</summary>
+        public static void ChooseFile(string caption, string button, string path)
+        {
+            Press(caption, button, 20, d => d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
         }
 
         static string ClickWhenOpen(Func<Form> find, Func<Form, string> click, string what, int seconds)
