@@ -63,12 +63,15 @@ namespace SelnoMex
                     String messageFromMsgBox;
                     messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains software that may not be compatible with this HotWire!  Select 'OK' to to proceed anyway.", 255, 0, 0);
 
+                    // Cancel ("2") closes the form and ends the load here, before it uses the
+                    // device that Form2_Closing lets go.
                     if (messageFromMsgBox.Equals("2"))
                     {
                         // Setting escDisconnected to false makes Form2_Closing close the parent
                         // FormHW as well, instead of going back to looking for a unit.
                         escDisconnected = false;
                         Close();
+                        return;
                     }
                 }
 

@@ -315,8 +315,10 @@ namespace SelnoMex
             catch (System.FormatException)
             {
             }
-
-            tmrClock.Enabled = true;
+            finally
+            {
+                tmrClock.Enabled = true;
+            }
         }
 
 		/// <summary>
@@ -401,6 +403,7 @@ namespace SelnoMex
 			}
 			catch(CommException)
 			{
+				this.Visible=true;
 				updateSucceeded=false;
 				int buttonType11=4;
 				String result = CustomMessageBox.MyMessageBox.ShowBox(buttonType11,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
@@ -443,6 +446,7 @@ namespace SelnoMex
 			catch(OleDbException e)
 			{
 				MessageBox.Show("Error in connection ..." + e.Message);
+				myConn.Close();
 				buttonDoUpdate.Enabled=false;
 			}
 		}
@@ -538,8 +542,8 @@ namespace SelnoMex
 					if(_commDev.IsConnected(5))
 					{
 						strdeviceVersion = ExtractCurrentVersion();
-						_commDev.EraseProgramValues(); //erases current settings in ESC
 						this.defaultkey = System.Convert.ToInt16(this.textBoxDefaultKey.Text);
+						_commDev.EraseProgramValues(); //erases current settings in ESC
 						this.defaultvalues = GetDefaultValuesForFirmwareVersion(this.defaultkey);
 						this.userUnformattedCurrentValues = defaultvalues; //byte array of all values
 						ConvertValuesTakenFromESC(this.defaultvalues);

@@ -994,7 +994,6 @@ namespace SelnoMex
             this.contextMenuThrottleProfile.Name = "contextMenuDragBrake";
             this.contextMenuThrottleProfile.ShowImageMargin = false;
             this.contextMenuThrottleProfile.Size = new System.Drawing.Size(185, 175);
-            this.contextMenuThrottleProfile.Click += new System.EventHandler(this.TP3ToolStripMenuItem_Click);
             // 
             // toolStripMenuItemTP6
             // 
@@ -1159,7 +1158,6 @@ namespace SelnoMex
             this.contextMenuReverseType.Name = "contextMenuDragBrake";
             this.contextMenuReverseType.ShowImageMargin = false;
             this.contextMenuReverseType.Size = new System.Drawing.Size(189, 98);
-            this.contextMenuReverseType.Click += new System.EventHandler(this.ReverseTypeDefaultToolStripMenuItem_Click);
             // 
             // toolStripMenuItemReverseTypeDefault
             // 

@@ -471,8 +471,10 @@ namespace SelnoMex
             catch (System.FormatException)
             {
             }
-
-            tmrClock.Enabled = true;
+            finally
+            {
+                tmrClock.Enabled = true;
+            }
         }
 
         /// <summary>

@@ -218,6 +218,7 @@ namespace SelnoMex
             catch(OleDbException e)
             {
                 MessageBox.Show("Error in connection ..." + e.Message);
+                myConn.Close();
                 buttonDoUpdate.Enabled=false;
             }
         }
@@ -420,6 +421,7 @@ namespace SelnoMex
 			}
 			catch(CommException)
 			{
+				this.Visible=true;
 				updateSucceeded=false;
 				int buttonType11=4;
 				String result = CustomMessageBox.MyMessageBox.ShowBox(buttonType11,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
@@ -498,8 +500,8 @@ namespace SelnoMex
 					{
 						// The version is read again before the defaults lookup.
 						strdeviceVersion = ExtractCurrentVersion();
-						_commDev.EraseProgramValues(); //erases current settings in ESC
 						this.defaultkey = System.Convert.ToInt16(this.textBoxDefaultKey.Text);
+						_commDev.EraseProgramValues(); //erases current settings in ESC
 						this.defaultvalues = GetDefaultValuesForFirmwareVersion(this.defaultkey);
 						this.userUnformattedCurrentValues = defaultvalues; //byte array of all values
 						ConvertValuesTakenFromESC(this.defaultvalues); //mutates variables referenced in the labels, i.e show new ESC settings

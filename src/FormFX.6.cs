@@ -681,7 +681,6 @@ namespace SelnoMex
         // Reverse Type
         private void ReverseTypeDefaultToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            // The designer also wires this to a click on the reverse-type menu itself.
             trackBarReverseType.Value = RTDEFAULT;
             bool batchUpdate = true;
             UpdateTrackbarsToShowNewValues(batchUpdate);
@@ -713,8 +712,7 @@ namespace SelnoMex
         // Throttle Profile
         private void TP6ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            // 6 is TPMAX, the menu's "Custom Profile 1". TP3 is also wired to a click on the
-            // throttle-profile menu itself.
+            // 6 is TPMAX, the menu's "Custom Profile 1".
             trackBarThrottleProfile.Value = 6;
             bool batchUpdate = true;
             UpdateTrackbarsToShowNewValues(batchUpdate);

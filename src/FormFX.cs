@@ -378,14 +378,15 @@ namespace SelnoMex
                     String messageFromMsgBox;
                     messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains software that may not be compatible with this HotWire!  Select 'OK' to to proceed anyway.", 255, 0, 0);
 
-                    // Close() does not return from this method. The rest of the load still runs
-                    // against the device after the form has been asked to close.
+                    // Cancel ("2") closes the form and ends the load here, before it uses the
+                    // device that FormFX_Closing lets go.
                     if (messageFromMsgBox.Equals("2"))
                     {
                         // Setting escDisconnected to false makes FormFX_Closing close the parent
                         // FormHW as well, instead of going back to looking for a unit.
                         escDisconnected = false;
                         Close();
+                        return;
                     }
                 }
 
@@ -485,11 +486,14 @@ namespace SelnoMex
             // The form is hidden first, so the user does not see it while the parent form is told
             // what to do next.
             this.Visible = false;
-            frmhw = _stateMgr.GetFormReference();
+            frmhw = _stateMgr == null ? null : _stateMgr.GetFormReference();
 
             // escDisconnected decides whether closing goes back to the parent's search for a unit
-            // or shuts the parent down too.
-            if (escDisconnected)
+            // or shuts the parent down too. A form built without a StateManager has no parent.
+            if (frmhw == null)
+            {
+            }
+            else if (escDisconnected)
             {
                 frmhw = _stateMgr.GetFormReference();
                 frmhw.TurnOnTimerToLookForESC();

@@ -175,12 +175,13 @@ namespace SelnoMex
             int major = 0;
             int minor = 1;
             int myversion = hotwireVersion;
+            OleDbConnection oleDbConnection = null;
             
             try
             {
                 string connectionString = GetDBConnectionString();
 
-                OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
+                oleDbConnection = new OleDbConnection(connectionString);
 
                 string cmdstring;
                 string cmdstring2;
@@ -259,6 +260,14 @@ namespace SelnoMex
             {
                 Console.WriteLine("{0} DB error.", ex);
                 throw new Exception(); 
+            }
+            finally
+            {
+                // Still set only when a read failed before the Close above.
+                if (oleDbConnection != null)
+                {
+                    oleDbConnection.Close();
+                }
             }
 
             return myversion;
@@ -410,7 +419,8 @@ namespace SelnoMex
         }
         catch
         {
-            thesitecontents = 1.ToString();
+            // Unreadable: report this HotWire's own version, so no newer one is claimed.
+            thesitecontents = hotwireVersion.ToString();
         }
         return thesitecontents;
        
@@ -940,6 +950,11 @@ namespace SelnoMex
                                 }
 
                                 UpdateHotWireToNewFirmware();                                
+                                // A failed update has shown its own box, let the device go and closed the form.
+                                if (_commDevice == null)
+                                {
+                                    return;
+                                }
                                 this.Visible = true;
 
                                 int j = 7;
@@ -999,6 +1014,10 @@ namespace SelnoMex
                     // hotwire not connected yet, expected behavior
                     Console.WriteLine("No device connected, caught exception.", e2);
                     tmrLookForHotWire.Enabled = true;
+                    if (_commDevice != null)
+                    {
+                        _commDevice.Close();
+                    }
                     _commDevice = null;
                 }
         }

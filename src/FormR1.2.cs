@@ -173,6 +173,7 @@ namespace SelnoMex
 						// restarting the USB plug-in timer.
 						escDisconnected = false;
 						Close();
+						return;
 					}
 
 					
@@ -228,9 +229,11 @@ namespace SelnoMex
 		{
 			
 			// Any failure during load, including a bad version string, leaves the form open with
-			// updates reported as disabled.
+			// updates disabled, as reported.
 			int inp = 6;
 			string response = CustomMessageBox.MyMessageBox.ShowBox(inp,"ENABLED: Adjustments \n DISABLED: Updates",255,0,0);
+			buttonDisplayDefaults.Enabled = false;
+			buttonViewAllVersions.Enabled = false;
 		}
 		
 	
@@ -246,8 +249,8 @@ namespace SelnoMex
 
 	
 	/// <summary>
-	/// Requires _stateMgr, which only the StateManager constructor sets; the other constructors
-	/// leave it unassigned.
+	/// Hands back to the main form through _stateMgr, which only the StateManager constructor
+	/// sets; a form built by the other constructors has no main form and just closes.
 	/// </summary>
 	private void FormR1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 	{
@@ -255,8 +258,11 @@ namespace SelnoMex
 		this.Visible = false;
 		
 		
-		frmhw = _stateMgr.GetFormReference();
-			if(escDisconnected)
+		frmhw = _stateMgr == null ? null : _stateMgr.GetFormReference();
+			if(frmhw == null)
+			{
+			}
+			else if(escDisconnected)
 			{
 				
 				frmhw = _stateMgr.GetFormReference();

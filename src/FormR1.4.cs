@@ -32,8 +32,14 @@ namespace SelnoMex
             try
             {
                 // Every step returns the array it was given, so this one 100-byte array is what
-                // gets returned. Every index constant used below must be below 100.
+                // gets returned. Every index constant used below must be below 100. On the Merge
+                // path it starts as the device's current values, so a byte no step writes for this
+                // device or firmware is written back as read.
                 byte[] tempByte = new byte[100];
+                if (mergeWithUserVals)
+                {
+                    userUnformattedCurrentValues.CopyTo(tempByte, 0);
+                }
 
                 //drag brake
                 tempByte = ConvertValuesToGiveToESC_Drag_Brake(tempByte);
@@ -898,7 +904,7 @@ namespace SelnoMex
 
                 // These bytes have no control and are carried over unchanged from the device's
                 // current values. The turbo, pulse-skip and timing_mix bytes are not in this list,
-                // so on this path they keep whatever the earlier steps wrote.
+                // so on this path they keep whatever the earlier steps wrote, or the values read.
                 tempVals[flash_init_val] = userUnformattedCurrentValues[flash_init_val];
                 tempVals[cutoff_type] = userUnformattedCurrentValues[cutoff_type];
                 tempVals[soft_start] = userUnformattedCurrentValues[soft_start];

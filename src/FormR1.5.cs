@@ -177,10 +177,11 @@ namespace SelnoMex
             catch (System.FormatException)
             {
             }
-
-            // Also runs after a FormatException, because that one is handled above; any other
-            // exception leaves the timer off.
-            tmrClock.Enabled = true;
+            finally
+            {
+                // Also runs after any exception, so the timer is never left off.
+                tmrClock.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -556,7 +557,7 @@ namespace SelnoMex
                 else
                 {
                     formattedForTrackbarCurrentUserValues[unknown_11] = tempBy[unknown_11];
-                    labelDashMotorType.Text = "Normal";
+                    labelDashMotorDirection.Text = "Motor Direction: Normal";
                 }
             }
             catch

@@ -421,6 +421,7 @@ namespace SelnoMex
 			}
 			catch(CommException)
 			{
+				this.Visible=true;
 				updateSucceeded=false;
 				int buttonType11=4;
 				String result = CustomMessageBox.MyMessageBox.ShowBox(buttonType11,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
@@ -461,9 +462,9 @@ namespace SelnoMex
 			}
 			catch(OleDbException e)
 			{
-				// Only OLE DB errors are caught. They disable the update button; myConn is left
-				// open in that case.
+				// Only OLE DB errors are caught. They disable the update button and close myConn.
 				MessageBox.Show("Error in connection ..." + e.Message);
+				myConn.Close();
 				buttonDoUpdate.Enabled=false;
 			}
 		}

@@ -619,7 +619,7 @@ namespace SelnoMex
                 }
                     // This runs for every firmware from 199 and sets the turbo labels from the
                     // trackbar. It also repeats the labels set in the custom-profile branches
-                    // above.
+                    // above; a preset profile (208 on) keeps the dash at its turbo default of 0.
                     if (trackBarTurboBoost.Value == TBMAX)
                     {
                         labelTurboBoostLED.Text = "Max";
@@ -630,6 +630,10 @@ namespace SelnoMex
                         string stradb = trackBarTurboBoost.Value.ToString();
                         labelTurboBoostLED.Text = stradb;
                         labelDashTurbo.Text = stradb;
+                    }
+                    if (firmware17 >= 208 && trackBarTimingProfile.Value < TPROMAX - 1)
+                    {
+                        labelDashTurbo.Text = "0";
                     }
 
                     labelTurboBoostLED.BackColor = System.Drawing.Color.Black;

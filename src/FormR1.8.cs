@@ -272,12 +272,12 @@ namespace SelnoMex
 						// The version must be read before the erase and the defaults lookup,
 						// because the dashboard handlers later parse strdeviceVersion as a number.
 						strdeviceVersion = ExtractCurrentVersion();
-						_commDev.EraseProgramValues(); //erases current settings in ESC
 						// Convert.ToInt16 throws on text that is not a whole number or is outside
-						// -32768..32767. That throw happens after the ESC's settings were erased,
+						// -32768..32767. That throw happens before the ESC's settings are erased,
 						// and it lands in the catch below, which shows the failure box and closes
 						// the form.
 						this.defaultkey = System.Convert.ToInt16(this.textBoxDefaultKey.Text);
+						_commDev.EraseProgramValues(); //erases current settings in ESC
 						this.defaultvalues = GetDefaultValuesForFirmwareVersion(this.defaultkey);
 						// Arrays are reference types, so both fields now point at one buffer. A
 						// later write through either field is seen through the other.

@@ -733,8 +733,6 @@ namespace SelnoMex
                 this.unknown_32=77; 
                 this.unknown_33=78; 
                 this.unknown_34=79;
-                this.cutoff_type=80;
-                this.soft_start=81;
             }
             
             else

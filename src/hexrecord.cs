@@ -136,13 +136,14 @@ namespace SelnoMex
 
 		public static HexRecord[] CreateHexRecords(string data)
 		{
-			string[] hexRecordsTxt = data.Split('\n');
+			// A last record needs no newline after it; the empty text after a final newline is dropped.
+			string[] hexRecordsTxt = data.Split(new char[] {'\n'}, StringSplitOptions.RemoveEmptyEntries);
 
 			// Create an array to hold hexRecords
-			HexRecord[] hexRecords = new HexRecord[hexRecordsTxt.Length - 1 ];
+			HexRecord[] hexRecords = new HexRecord[hexRecordsTxt.Length];
 
 			// Create hex records
-			for(int i = 0; i < hexRecordsTxt.Length - 1; i++)
+			for(int i = 0; i < hexRecordsTxt.Length; i++)
 			{
 				hexRecords[i] = new HexRecord(hexRecordsTxt[i]);
 			}

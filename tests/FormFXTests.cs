@@ -143,6 +143,18 @@ namespace SelnoMex.Tests
         }
 
         [Fact]
+        public void CancelOnTheWarningAboutNewerSoftwareClosesTheScreen()
+        {
+            using (Ui.AutoAnswer(false))
+            {
+                Open("FXF0031", Start);
+            }
+            Ui.Pump(1500);   // the screen's clock would tick on a device it has let go
+            Assert.Contains(Ui.Seen, s => s.Contains("may not be compatible"));
+            Assert.True(_fx.IsDisposed);
+        }
+
+        [Fact]
         public void FxrShowsItsReverseControlsInPlaceOfPushControl()
         {
             byte[] fxr = (byte[])Start.Clone();

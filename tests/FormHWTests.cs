@@ -157,6 +157,33 @@ namespace SelnoMex.Tests
         }
 
         [Fact]
+        public void AFailedAdapterUpdateEndsTheProgramThere()
+        {
+            Plug(null, 6);
+            TextWriter console = Console.Out;
+            StringWriter written = new StringWriter();
+            Console.SetOut(written);
+            try
+            {
+                Start();
+                Ui.WaitFor(() => Ui.OpenForms().Any(f => f is CustomMessageBox.MyMessageBox));
+                device.Dispose();   // the adapter is unplugged while the update is announced
+                using (Ui.AutoAnswer())
+                {
+                    Ends();
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains(Ui.Seen, t => t.StartsWith("Shutting down, unplug the HotWire"));
+            Assert.DoesNotContain(Ui.Seen, t => t.StartsWith("Congratulations"));
+            // the closed window is not used on: nothing reaches the timer's own error handling
+            Assert.DoesNotContain("No device connected", written.ToString());
+        }
+
+        [Fact]
         public void UpdateCheckReportsWhatTheWebsiteHolds()
         {
             Plug(null);

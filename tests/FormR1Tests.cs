@@ -319,6 +319,50 @@ namespace SelnoMex.Tests
         }
 
         [Fact]
+        public void ApplyWritesBackTheBytesThatNoControlOfThisEscSets()
+        {
+            byte[] esc = (byte[])Esc.Clone();
+            esc[26] = 1;   // one-cell mode, which the 80TM screen has no control for
+            Open("80TM211", esc);
+            Click("buttonUpdateUserSettings");
+            Assert.Contains(Ui.Seen, t => t.Contains("Selected Settings Saved!"));
+            Assert.Equal(1, Byte(26));
+        }
+
+        [Fact]
+        public void APresetTimingProfileShowsNoTurboOnTheDashAfterAnotherChange()
+        {
+            Open("8STM211");   // C1 with turbo 10
+            Slide("trackBarTimingProfile", 5);
+            Assert.Equal("0", Text("labelDashTurbo"));
+            Click("upbuttonMT");
+            Assert.Equal("0", Text("labelDashTurbo"));
+        }
+
+        [Fact]
+        public void AnUnreadableDefaultKeyStopsTheUpdateBeforeTheSettingsAreErased()
+        {
+            Open("8STM211");
+            Click("buttonViewAllVersions");
+            Get<TextBox>("textBoxDefaultKey").Text = "x";
+            Click("buttonDoUpdate");
+            Assert.Contains(Ui.Seen, t => t.Contains("Communication to ESC failed after"));
+            Assert.Equal(Esc, Settings());
+        }
+
+        [Fact]
+        public void AScreenBuiltOnTheDeviceAloneCloses()
+        {
+            server = new Server(47100, "8STM211", 7, Esc);
+            server.Start();
+            cd = CommDevice.GetDevices()[0];
+            form = new FormR1(cd);
+            Do(form.Show);
+            Do(form.Close);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void FormMROpensOnA25S2()
         {
             Open("25S2211");
