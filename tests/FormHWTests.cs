@@ -116,6 +116,23 @@ namespace SelnoMex.Tests
             }
         }
 
+        // what the program writes to the console while run runs
+        static string ConsoleOutput(Action run)
+        {
+            TextWriter console = Console.Out;
+            StringWriter written = new StringWriter();
+            Console.SetOut(written);
+            try
+            {
+                run();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return written.ToString();
+        }
+
         void Ends()
         {
             Ui.WaitFor(() => !program.IsAlive);
@@ -160,10 +177,7 @@ namespace SelnoMex.Tests
         public void AFailedAdapterUpdateEndsTheProgramThere()
         {
             Plug(null, 6);
-            TextWriter console = Console.Out;
-            StringWriter written = new StringWriter();
-            Console.SetOut(written);
-            try
+            string written = ConsoleOutput(() =>
             {
                 Start();
                 Ui.WaitFor(() => Ui.OpenForms().Any(f => f is CustomMessageBox.MyMessageBox));
@@ -172,15 +186,11 @@ namespace SelnoMex.Tests
                 {
                     Ends();
                 }
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            });
             Assert.Contains(Ui.Seen, t => t.StartsWith("Shutting down, unplug the HotWire"));
             Assert.DoesNotContain(Ui.Seen, t => t.StartsWith("Congratulations"));
             // the closed window is not used on: nothing reaches the timer's own error handling
-            Assert.DoesNotContain("No device connected", written.ToString());
+            Assert.DoesNotContain("No device connected", written);
         }
 
         [Fact]
@@ -234,22 +244,15 @@ namespace SelnoMex.Tests
         public void ABrokenDatabaseShowsItCannotUpdateAndTheProgramWatchesOn()
         {
             File.WriteAllText(Path.Combine(Application.StartupPath, "lanravan2.esc"), "");
-            TextWriter console = Console.Out;
-            StringWriter written = new StringWriter();
-            Console.SetOut(written);
-            try
+            string written = ConsoleOutput(() =>
             {
                 Start(null);
                 Ui.Answer("will NOT support updating");
                 Ui.Answer("Unable to find the HotWire!");
                 Ends();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            });
             // the failing SELECT raised OleDbException, which CheckDBForHotWireVersion reports
-            Assert.Contains("OleDbException", written.ToString());
+            Assert.Contains("OleDbException", written);
         }
 
         [Fact]
