@@ -19,7 +19,7 @@ namespace SelnoMex
         /// <summary>
         /// Builds the controls FormR1's code uses: the settings sliders on the Setup, Brake, Throttle and Timing
         /// pages, the Dash page, the buttons below the pages, and the firmware list in the strip that "View
-        /// Versions" reveals. Slider and spinner ranges are the limits in FormR1.10.cs and FormR1.cs, which the code
+        /// Versions" reveals. Slider and spinner ranges are the limits in FormR1.Defaults.cs and FormR1.cs, which the code
         /// assigns within.
         /// FormR1_Closing is not wired here: FormR1_Load wires it.
         /// </summary>

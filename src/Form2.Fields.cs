@@ -9,7 +9,7 @@ namespace SelnoMex
 	using System.Threading;
 
     /// <summary>
-    /// Fields, limits and defaults of Form2 (B1F0 and B1R0), after FormFX.cs and FormFX.3.cs.
+    /// Fields, limits and defaults of Form2 (B1F0 and B1R0).
     /// </summary>
     public partial class Form2 : System.Windows.Forms.Form
     {

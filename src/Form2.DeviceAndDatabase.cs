@@ -9,7 +9,7 @@ namespace SelnoMex
 	using CustomUIControls;
 
     /// <summary>
-    /// Form2's database, device and firmware-update code, after FormR1's namesakes.
+    /// Form2's database, device and firmware-update code.
     /// </summary>
     public partial class Form2 : System.Windows.Forms.Form
     {

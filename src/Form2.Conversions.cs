@@ -6,7 +6,7 @@ namespace SelnoMex
 
     /// <summary>
     /// Form2's conversions between the ESC's settings bytes and the sliders, the slider refresh,
-    /// and the job buttons and disconnect watchdog, after FormR1's namesakes.
+    /// and the job buttons and disconnect watchdog.
     /// </summary>
     public partial class Form2 : System.Windows.Forms.Form
     {

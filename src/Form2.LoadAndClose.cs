@@ -11,7 +11,7 @@ namespace SelnoMex
 	using DMSoft;
 
     /// <summary>
-    /// Form2's constructor, load/closing, skin and version parsing, after FormFX's namesakes.
+    /// Form2's constructor, load/closing, skin and version parsing.
     /// </summary>
     public partial class Form2 : System.Windows.Forms.Form
     {
