@@ -21,7 +21,7 @@ namespace SelnoMex
         int testflag = 0;
 
         private CommDevice _commDevice;
-        private CommDevice[] d;
+        private CommDevice[] devices;
 
         private StateManager _statemgr;
 
@@ -128,8 +128,7 @@ namespace SelnoMex
                     }
                     catch
                     {
-                        int i = 5;                    
-                        string selbutton5 = CustomMessageBox.MyMessageBox.ShowBox(i, "Unable to navigate to website " + CURRENT_MDAC_WEB_URL,
+                        string selbutton5 = CustomMessageBox.MyMessageBox.ShowBox(5, "Unable to navigate to website " + CURRENT_MDAC_WEB_URL,
                                                                                                            255, 0, 0);
                     }
                 }
@@ -376,19 +375,19 @@ namespace SelnoMex
     {
         try 
         {
-            HttpWebRequest reqFP = (HttpWebRequest)HttpWebRequest.Create(strServer);
-            HttpWebResponse rspFP = (HttpWebResponse)reqFP.GetResponse();
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(strServer);
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
-            if (HttpStatusCode.OK == rspFP.StatusCode) 
+            if (HttpStatusCode.OK == response.StatusCode) 
             {
                 // HTTP = 200 - Internet connection available, server online
-                rspFP.Close();
+                response.Close();
                 return true;
             }
             else 
             { 
                 // Other status - Server or connection not available
-                rspFP.Close();
+                response.Close();
                 return false;
             }
         }
@@ -446,7 +445,7 @@ namespace SelnoMex
         }
         catch
         {
-            thesitecontents = 1.ToString();
+            thesitecontents = "1";
         }
         return thesitecontents;
        
@@ -537,8 +536,8 @@ namespace SelnoMex
                 try 
                 {
                     // Find our device again
-                    d = CommDevice.GetDevices();
-                    foreach (CommDevice loDevice in d)
+                    devices = CommDevice.GetDevices();
+                    foreach (CommDevice loDevice in devices)
                     {
                         if (loDevice.GetName().Equals(usbname))
                         {
@@ -576,8 +575,7 @@ namespace SelnoMex
             _commDevice = null;
             _statemgr = null;
 
-            int i = 5;
-            string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "Shutting down, unplug the HotWire, wait 30 seconds, then reconnect and restart the HotWire software!",
+            string selbutton = CustomMessageBox.MyMessageBox.ShowBox(5, "Shutting down, unplug the HotWire, wait 30 seconds, then reconnect and restart the HotWire software!",
                                                                                                 255, 0, 0);
 
             if (selbutton.Equals("1")) //   if OK was selected
@@ -604,11 +602,7 @@ namespace SelnoMex
 
             deviceVersion = _commDevice.GetBootloaderVersion();
 
-            string deviceVersionstring = deviceVersion.ToString();
-
-            string truncDeviceVersionstring = deviceVersionstring;
-
-            switch (truncDeviceVersionstring.Remove(4, 3))
+            switch (deviceVersion.Remove(4, 3))
             {               
                 // The intent here is to hide this form and pass in a reference of it
                 // so Form2 can close and return back to this form (which will then)
@@ -764,16 +758,14 @@ namespace SelnoMex
             else
             {
                 trd1.Join();
-                int i = 3;
-                string selbutton3 = CustomMessageBox.MyMessageBox.ShowBox(i, "Unable to connect to website, try again later.",
+                string selbutton3 = CustomMessageBox.MyMessageBox.ShowBox(3, "Unable to connect to website, try again later.",
                                                                                          255, 0, 0);
             }
         }
         else
         {
             trd1.Join();
-            int i = 3;
-            string selbutton3 = CustomMessageBox.MyMessageBox.ShowBox(i, "Unable to check for updates, try again later.",
+            string selbutton3 = CustomMessageBox.MyMessageBox.ShowBox(3, "Unable to check for updates, try again later.",
                                                                                      255, 0, 0);
                     
         }
@@ -837,9 +829,8 @@ namespace SelnoMex
     // show "checking website for updates" while fetching website content
     void ThreadTask1()
     {
-        int i = 5;
         // this message stays alive until the website is down fetching the updates
-        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "Checking Website For Updates.", 255, 0, 0);
+        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(5, "Checking Website For Updates.", 255, 0, 0);
 
         if (selbutton.Equals("1")) //   if OK was selected
         {
@@ -853,9 +844,8 @@ namespace SelnoMex
     // show "downloading updates" while downloading firmware
     void ThreadTask2()
     {
-        int i = 20;
         // this message stays alive until the website is down fetching the updates
-        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "Downloading Updates", 255, 0, 0);
+        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(20, "Downloading Updates", 255, 0, 0);
 
         if (selbutton.Equals("1")) //   if OK was selected
         {
@@ -889,10 +879,9 @@ namespace SelnoMex
     // Show updating USB Firmware
     void ThreadTask4()
     {
-        int i = 5;
 
         // this message stays alive until the website is down fetching the updates
-        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "Performing HotWire Update, Do Not Disconnect!",
+        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(5, "Performing HotWire Update, Do Not Disconnect!",
                                                                                  255, 0, 0);
         if (selbutton.Equals("1")) //   if OK was selected
         {
@@ -903,10 +892,9 @@ namespace SelnoMex
     // Show Lanravan Firmware update complete
     void ThreadTask5()
     {
-        int i = 5;
 
         // this message stays alive until the website is down fetching the updates
-        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "HotWire Update Complete", 255, 0, 0);
+        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(5, "HotWire Update Complete", 255, 0, 0);
         if (selbutton.Equals("1")) //   if OK was selected
         {
         }
@@ -919,11 +907,11 @@ namespace SelnoMex
                 try
                 {
                     // Go look for the HotWire
-                    d = CommDevice.GetDevices();
+                    devices = CommDevice.GetDevices();
                     
-                    if (d.Length == 1)
+                    if (devices.Length == 1)
                     {
-                        _commDevice = d[0];
+                        _commDevice = devices[0];
 
                         // Only create a new state manager when we find a device
                         _statemgr = new StateManager(_commDevice); 
@@ -940,8 +928,7 @@ namespace SelnoMex
                                 // Do update
                                 this.Visible = false;
 
-                                int i = 7;
-                                string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, 
+                                string selbutton = CustomMessageBox.MyMessageBox.ShowBox(7, 
                                                                                          "New HotWire software is available, this will NOT update your ESC software.  Preparing to update, do not disconnect HotWire until update is complete!",
                                                                                          255, 0, 0);
 
@@ -957,9 +944,8 @@ namespace SelnoMex
                                 }
                                 this.Visible = true;
 
-                                int j = 7;
 
-                                string selbutton2 = CustomMessageBox.MyMessageBox.ShowBox(j,
+                                string selbutton2 = CustomMessageBox.MyMessageBox.ShowBox(7,
                                                                                           "Congratulations, the HotWire update has completed successfully! The software will now shut down, you will need to disconnect the HotWire, then restart the software.",
                                                                                           255, 0, 0);
                                 if (selbutton2.Equals("1")) //   if OK was selected
@@ -981,13 +967,12 @@ namespace SelnoMex
                             Close();
                         }
                     }
-                    else if (d.Length == 0)
+                    else if (devices.Length == 0)
                     {
                             tmrLookForHotWire.Enabled = false; // done with this
 
                             // load a message box telling us this
-                            int i = 6;
-                            string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "Unable to find the HotWire!  Check that the HotWire is connected and the USB cable is plugged into the computer, then try restarting the HotWire software!",
+                            string selbutton = CustomMessageBox.MyMessageBox.ShowBox(6, "Unable to find the HotWire!  Check that the HotWire is connected and the USB cable is plugged into the computer, then try restarting the HotWire software!",
                                                                                                 255, 0, 0);
                             if (selbutton.Equals("1")) //   if OK was selected
                             {
@@ -999,8 +984,7 @@ namespace SelnoMex
                     else
                     {
                         // Asked to only support one HotWire, so multiple HotWires is not supported 
-                        int i = 6;
-                        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(i, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!",
+                        string selbutton = CustomMessageBox.MyMessageBox.ShowBox(6, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!",
                                                                                             255, 0, 0);
                         if (selbutton.Equals("1")) //   if OK was selected
                         {
@@ -1034,8 +1018,6 @@ namespace SelnoMex
 
          if (_commDevice != null)
          {
-             String commMessage = null;               
-
             if (_commDevice.IsConnected(CommDevice.ConnectionType.eUSB) == true)
             {
                 HotWireIsConnectedCheckWhichESCConnected();
