@@ -10,7 +10,7 @@ namespace SelnoMex
     /// </summary>
     public partial class Form2 : System.Windows.Forms.Form
     {
-        #region Settings And Value Convertions
+        #region Settings And Value Conversions
 
         /// <summary>
         /// Builds the settings block written to the ESC from the lbl* fields. mergeWithUserVals

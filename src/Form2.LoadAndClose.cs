@@ -19,7 +19,7 @@ namespace SelnoMex
         /// The firmware version controls (labels, version list, Update ESC) sit below the client
         /// area, so the form grows in height by this much to show them.
         /// </summary>
-        private int bam_val = 36;
+        private int expandSize = 36;
 
         public Form2(StateManager sm)
         {
