@@ -72,8 +72,8 @@ namespace SelnoMex
             }
             catch
             {
-                int displayType = 2;
-                String response = MyMessageBox.ShowBox(displayType,
+                int seconds = 2;
+                String response = MyMessageBox.ShowBox(seconds,
                   "Unable to save selected values!!",
                   192, 192, 192);
                 if (response.Equals("1"))
@@ -353,9 +353,9 @@ namespace SelnoMex
             if (_commDev.IsConnected(5) == false)
             {
                 // Display Message
-                int icon = 3;
+                int seconds = 3;
 
-                string result2 = MyMessageBox.ShowBox(icon, "ESC Disconnected! \n \n Closing..."//end of message
+                string result2 = MyMessageBox.ShowBox(seconds, "ESC Disconnected! \n \n Closing..."//end of message
                                                     , 255, 0, 0);                             //RGB colors
 
                 // The flag is set before Close so the closing logic can tell a disconnect from a

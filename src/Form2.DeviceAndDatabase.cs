@@ -305,9 +305,9 @@ namespace SelnoMex
                     _commDev.SetProgramValues(tempcount, real, 0);
                 }
 
-                int number = 2;
+                int seconds = 2;
                 string strAnswer;
-                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(number, "Selected Settings Saved!", 192, 192, 192));
+                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(seconds, "Selected Settings Saved!", 192, 192, 192));
                 if (strAnswer.Equals("1"))
                 {
                 }
@@ -370,8 +370,8 @@ namespace SelnoMex
 				trd4.Join();
 				if(!_commDev.IsConnected(5))
 				{
-					int buttonType1=5;
-					String result1 = CustomMessageBox.MyMessageBox.ShowBox(buttonType1,"Update FAILED.  Try again!",255,0,0);
+					int seconds=5;
+					String result1 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Update FAILED.  Try again!",255,0,0);
 					updateSucceeded=false;
 					if ( result1.Equals("1") )
 					{
@@ -392,8 +392,8 @@ namespace SelnoMex
 					trd5.Join();
 					this.Visible=true;
 					tmrClock.Enabled=true;
-					int buttonType2=2;
-					String result2 = CustomMessageBox.MyMessageBox.ShowBox(buttonType2,"Software Update Complete! \nRestoring Default Settings",255,0,0);
+					int seconds=2;
+					String result2 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Software Update Complete! \nRestoring Default Settings",255,0,0);
 					if ( result2.Equals("1") )
 					{
 					}
@@ -405,8 +405,8 @@ namespace SelnoMex
 			{
 				this.Visible=true;
 				updateSucceeded=false;
-				int buttonType11=4;
-				String result = CustomMessageBox.MyMessageBox.ShowBox(buttonType11,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
+				int seconds=4;
+				String result = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
 				return updateSucceeded;
 			}
 		}
@@ -480,8 +480,8 @@ namespace SelnoMex
 		private void ThreadTask1()
 		{
 
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
 			if(answer.Equals("1"))
 			{}
 			
@@ -490,8 +490,8 @@ namespace SelnoMex
 		private void ThreadTask2()
 		{
 
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -501,8 +501,8 @@ namespace SelnoMex
 		private void ThreadTask3()
 		{
 
-			int x = 3;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
+			int seconds = 3;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -510,8 +510,8 @@ namespace SelnoMex
 		//this thread task controls the fourth stage of communication to the ESC during the update process
 		private void ThreadTask4()
 		{
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -519,8 +519,8 @@ namespace SelnoMex
 		//this thread task controls the fifth stage of communication to the ESC during the update process
 		private void ThreadTask5()
 		{
-			int x = 35;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
+			int seconds = 35;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -530,8 +530,8 @@ namespace SelnoMex
 		private void DoAllTheStuffThatTheUpdateButtonNormallyDoes()
 		{
 			byte[] setting = new byte[100];
-			int x = 7;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
+			int seconds = 7;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
 			if(answer.Equals("1"))
 			{}
 			LoadHexFiles();
@@ -566,13 +566,13 @@ namespace SelnoMex
 				}
 				catch(Exception exc)
 				{
-					int MessagePassHandlerUpdate = 10;
-					string errorDatabaseNotAvailable = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
-					if(errorDatabaseNotAvailable.Equals("1"))
+					int errorSeconds = 10;
+					string response = CustomMessageBox.MyMessageBox.ShowBox(errorSeconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+					if(response.Equals("1"))
 					{
 						this.Close();
 					}
-					if(errorDatabaseNotAvailable.Equals("2"))
+					if(response.Equals("2"))
 					{
 						this.Close();
 					}

@@ -138,8 +138,8 @@ namespace SelnoMex
                 }
                 if (messageFromMsgBox.Equals("2"))
                 {
-                    int dlgBoxType = 3;
-                    messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox(dlgBoxType, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
+                    int seconds = 3;
+                    messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
                     escDisconnected = false;
                     Close();
                 }
