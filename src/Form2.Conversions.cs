@@ -374,8 +374,7 @@ namespace SelnoMex
         {
             defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
             ConvertValuesTakenFromESC(defaultvalues);
-            bool boolTimingDependant = false;
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(false);
         } // end buttondisplaydefaults_Click
 
         // Button to read current settings from the Speed Control and display them
@@ -386,8 +385,7 @@ namespace SelnoMex
             userUnformattedCurrentValues = valuesFromESC;
 
             ConvertValuesTakenFromESC(valuesFromESC);
-            bool boolTimingDependant = false;
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(false);
         } // end buttonGetCurrentValues_Click
 
         // Shows the list with all the firmware releases
@@ -418,8 +416,7 @@ namespace SelnoMex
 
                 if (result2.Equals("1"))
                 {
-                    bool boolTimingDependant = true;
-                    values = ConvertValuesToGiveToESC(boolTimingDependant);
+                    values = ConvertValuesToGiveToESC(true);
                     _commDev.EraseProgramValues();
                     SendThrottleProfilesToESC();
                     SendFormattedSettingsToESC(values);

@@ -547,10 +547,8 @@ namespace SelnoMex
 						this.defaultvalues = GetDefaultValuesForFirmwareVersion(this.defaultkey);
 						this.userUnformattedCurrentValues = defaultvalues; //byte array of all values
 						ConvertValuesTakenFromESC(this.defaultvalues);
-						bool isControllerDefaultUpdate = false;
-						UpdateTrackbarsToShowNewValues(isControllerDefaultUpdate);
-						bool RequestFormattedValuesToSendToESC = false;
-						setting = ConvertValuesToGiveToESC(RequestFormattedValuesToSendToESC);
+						UpdateTrackbarsToShowNewValues(false);
+						setting = ConvertValuesToGiveToESC(false);
 
 						SendFormattedSettingsToESC(setting);
 					}//end of if IsConnected

@@ -118,8 +118,7 @@ namespace SelnoMex
 
                 // Passing false tells the trackbar update that it is showing values read from the
                 // unit, so the sliders are moved to them.
-                bool doesNotConstituteResetDefaultsClick = false;
-                UpdateTrackbarsToShowNewValues(doesNotConstituteResetDefaultsClick);
+                UpdateTrackbarsToShowNewValues(false);
             }
             else
             {
