@@ -110,7 +110,7 @@ namespace SelnoMex
             key=defkey;
             //Connect to the database by assigning the connection string
             string strConnection;
-            byte[] defaultvalues = new byte[100];
+            byte[] values = new byte[100];
             strConnection = GetDBConnectionString();
 
             OleDbConnection objConnection;           
@@ -137,7 +137,7 @@ namespace SelnoMex
                     for(int i=2; i<=49 ; i++)
                     {
                         int defaultvalue = dataReader.GetInt32(i);
-                        defaultvalues[i-2] = (byte) defaultvalue; 
+                        values[i-2] = (byte) defaultvalue; 
                     }
                 }
                  // Close everything that we use last to first
@@ -158,9 +158,9 @@ namespace SelnoMex
             //        **If zero is returned from the flash initialization var then no data has been returned,
             //          no matching device to firmware ID exists, or the database has been corrupted.**
             if (key == 0)
-                defaultvalues = this.defaultvalues;
+                values = this.defaultvalues;
             
-            return(defaultvalues);
+            return(values);
         }
 
         //Basically this is the main method that determines if the user is using a version of the HotWire
@@ -211,7 +211,7 @@ namespace SelnoMex
 		/// </summary>
 		private byte[] GetCurrentSettings()
 		{
-			byte[] userUnformattedCurrentValues = new byte[100];
+			byte[] values = new byte[100];
 			byte[] dataBuf = new byte[8];
             
             int address=0;
@@ -225,18 +225,18 @@ namespace SelnoMex
                 {
                     dataBuf = _commDev.GetProgramValues(address);
 
-                    foreach(byte z in dataBuf){userUnformattedCurrentValues[w]=z;w=w+1;}
+                    foreach(byte z in dataBuf){values[w]=z;w=w+1;}
                 }
 			}
 			catch
 			{
-				userUnformattedCurrentValues=defaultvalues;
+				values=defaultvalues;
 			}
 
 			tmrClock.Enabled = true;
 			
 			//return unformatted array that will be processed to update the user interface
-			return(userUnformattedCurrentValues);
+			return(values);
 		}
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace SelnoMex
         /// </summary>
         private byte[] GetThrottleProfiles()
         {
-            byte[] userThrottleProfileValues =  new byte[100];
+            byte[] values =  new byte[100];
 			byte[] dataBuf = new byte[8];
             int address = throttleprofilememoryaddress;
 
@@ -260,16 +260,16 @@ namespace SelnoMex
                     dataBuf = _commDev.GetThrottleValues(address);
                     address += 1;
 
-                    foreach(byte z in dataBuf){userThrottleProfileValues[v]=z;v=v+1;}
+                    foreach(byte z in dataBuf){values[v]=z;v=v+1;}
                 }
 			}
 			catch
 			{
-				userThrottleProfileValues = defaultthrottlevalues;
+				values = defaultthrottlevalues;
 			}
 
 			tmrClock.Enabled = true;
-			return(userThrottleProfileValues);
+			return(values);
         }
 
         /// <summary>
