@@ -409,8 +409,6 @@ namespace SelnoMex
             string result2;
             try
             {
-                values = new byte[100];
-
                 result2 = MyMessageBox.ShowBox("Apply the selected settings to the Speed Control?" //end of message
                                                            , 192, 192, 192);                                                       //RGB colors
 

@@ -169,17 +169,13 @@ namespace SelnoMex
         {   
             // The rows are in ascending firmware_version order, so the result follows the last
             // row, the highest version: true if that version is above the device's version.
-            string strversion;
-            strversion = strdeviceVersion;
-
-            int deviceVersion = Convert.ToInt32(strversion);
+            int deviceVersion = Convert.ToInt32(strdeviceVersion);
 
             for(int i=0; i<newerrecordquantity; i++)
             {
-                string strReleaseVersions = firmwareVersions[i]; 
-                int currentVersion = Convert.ToInt32(strReleaseVersions);
+                int firmwareVersion = Convert.ToInt32(firmwareVersions[i]);
 
-                if (deviceVersion < currentVersion)
+                if (deviceVersion < firmwareVersion)
                 {
                     newerVersionExists = true;
                     newerVersions[i] = id[i];
@@ -212,7 +208,7 @@ namespace SelnoMex
 		private byte[] GetCurrentSettings()
 		{
 			byte[] values = new byte[100];
-			byte[] dataBuf = new byte[8];
+			byte[] dataBuf;
             
             int address=0;
 
@@ -247,7 +243,7 @@ namespace SelnoMex
         private byte[] GetThrottleProfiles()
         {
             byte[] values =  new byte[100];
-			byte[] dataBuf = new byte[8];
+			byte[] dataBuf;
             int address = throttleprofilememoryaddress;
 
 			tmrClock.Enabled = false;
@@ -529,7 +525,7 @@ namespace SelnoMex
 		//this method contains practically everything involved in doing an update.
 		private void DoAllTheStuffThatTheUpdateButtonNormallyDoes()
 		{
-			byte[] setting = new byte[100];
+			byte[] setting;
 			int seconds = 7;
 			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
 			if(answer.Equals("1"))

@@ -503,9 +503,7 @@ namespace SelnoMex
             labelVoltageCutoffLED.BackColor = System.Drawing.Color.Black;
 
             trackBarDragBrake.Value = DBMAX;
-            int lblDR_temp = trackBarDragBrake.Value;			// Get the current value of the trackbar
-            string strDragBrakeLED = lblDR_temp.ToString();
-            labelDragBrakeLED.Text = strDragBrakeLED;
+            labelDragBrakeLED.Text = trackBarDragBrake.Value.ToString();
             // Red marks drag brake as the field just set from the menu (the other listed LEDs are
             // reset to black first), until the refresh below paints every LED black again.
             labelDragBrakeLED.BackColor = Color.Red;

@@ -193,14 +193,11 @@ namespace SelnoMex
         private string ExtractESCType()
         {
             tmrClock.Enabled = false;
-            string devVersion;
-            string deviceVersion;
-            deviceVersion = _commDev.GetBootloaderVersion();
-            devVersion = deviceVersion.ToString();
+            string deviceVersion = _commDev.GetBootloaderVersion();
 
             // The first four characters of the bootloader string are the unit type ("B1F0" or
             // "B1R0").
-            String escType = devVersion.Remove(4, 3);
+            String escType = deviceVersion.Remove(4, 3);
 
             tmrClock.Enabled = true;
             return escType;
@@ -209,14 +206,11 @@ namespace SelnoMex
         private string ExtractCurrentVersion()
         {
             tmrClock.Enabled = false;
-            string devVersion;
-            string deviceVersion;
-            deviceVersion = _commDev.GetBootloaderVersion();
-            devVersion = deviceVersion.ToString();
+            string deviceVersion = _commDev.GetBootloaderVersion();
 
             // Remove(0, 4) drops the four type characters and keeps the rest as the version text:
             // "B1R0029" gives "029".
-            String currentversion = devVersion.Remove(0, 4);
+            String currentversion = deviceVersion.Remove(0, 4);
 
             textBoxCurrentVersion.Text = currentversion;
             tmrClock.Enabled = true;
