@@ -270,17 +270,17 @@ namespace SelnoMex
 
         /// <summary>
         /// Writes the 64 throttle-profile bytes to the eight blocks GetThrottleProfiles reads, on
-        /// firmware that has them (abletoreadthrottleprofilememoryarea, 30, or newer).
+        /// firmware that has them (minVersionForThrottleProfiles, 30, or newer).
         /// </summary>
         private void SendThrottleProfilesToESC()
         {
-            if (Convert.ToInt16(strdeviceVersion) < abletoreadthrottleprofilememoryarea)
+            if (Convert.ToInt16(strdeviceVersion) < minVersionForThrottleProfiles)
                 return;
             for (int n = 0; n < 8; n++)
             {
-                byte[] real = new byte[8];
-                Array.Copy(userThrottleProfileValues, n * 8, real, 0, 8);
-                _commDev.SetProgramValues(throttleprofilememoryaddress + n, real, 0);
+                byte[] block = new byte[8];
+                Array.Copy(userThrottleProfileValues, n * 8, block, 0, 8);
+                _commDev.SetProgramValues(throttleprofilememoryaddress + n, block, 0);
             }
         }
 
@@ -289,16 +289,16 @@ namespace SelnoMex
         /// </summary>
         private void SendFormattedSettingsToESC(byte[] vals)
         {
-            int tempcount = 0;
+            int address = 0;
             tmrClock.Enabled = false;
 
             try
             {
-                for (tempcount = 0; tempcount < 4; tempcount++)
+                for (address = 0; address < 4; address++)
                 {
-                    byte[] real = new byte[8];
-                    Array.Copy(vals, tempcount * 8, real, 0, 8);
-                    _commDev.SetProgramValues(tempcount, real, 0);
+                    byte[] block = new byte[8];
+                    Array.Copy(vals, address * 8, block, 0, 8);
+                    _commDev.SetProgramValues(address, block, 0);
                 }
 
                 int seconds = 2;

@@ -123,17 +123,17 @@ namespace SelnoMex
             labelReverseStrengthLED.BackColor = Color.Black;
 
             // Pull current value of trackbarThrottleProfile
-            int lblTP_temp = trackBarThrottleProfile.Value;
-            lblTP = lblTP_temp;
+            int trackBarValueTP = trackBarThrottleProfile.Value;
+            lblTP = trackBarValueTP;
             // The top position is the custom throttle profile ("Custom Profile 1" in the menu).
             // Every lower position is shown as its number.
-            if (lblTP_temp == TPMAX)
+            if (trackBarValueTP == TPMAX)
             {
                 labelThrottleProfileLED.Text = "C1";
             }
             else
             {
-                labelThrottleProfileLED.Text = lblTP_temp.ToString();
+                labelThrottleProfileLED.Text = trackBarValueTP.ToString();
             }
         } // end throttleprofileScroll
 
@@ -150,16 +150,16 @@ namespace SelnoMex
             labelReverseTypeLED.BackColor = Color.Black;
             labelReverseStrengthLED.BackColor = Color.Black;
 
-            int lblBP_temp = trackBarBrakeProfile.Value;
-            lblBP = lblBP_temp;
+            int trackBarValueBP = trackBarBrakeProfile.Value;
+            lblBP = trackBarValueBP;
             // The brake profiles follow the throttle profiles: the top position is the custom one.
-            if (lblBP_temp == BPMAX)
+            if (trackBarValueBP == BPMAX)
             {
                 labelBrakeProfileLED.Text = "C1";
             }
             else
             {
-                labelBrakeProfileLED.Text = lblBP_temp.ToString();
+                labelBrakeProfileLED.Text = trackBarValueBP.ToString();
             }
         } // end brakeprofileScroll
 

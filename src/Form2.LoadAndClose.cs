@@ -50,15 +50,15 @@ namespace SelnoMex
 
 
             // The version text must parse as a whole number in Int16 range.
-            int txtVersion = Convert.ToInt16(strdeviceVersion);
+            int deviceVersion = Convert.ToInt16(strdeviceVersion);
 
             // Versions below minVersionForThisHotWire (28) cannot be configured. They skip
             // settings entirely and go to the update-or-quit prompt in the else branch.
-            if (txtVersion >= minVersionForThisHotWire)
+            if (deviceVersion >= minVersionForThisHotWire)
             {
                 // A version above maxVersionForThisHotWire (30) only triggers a warning. Choosing
                 // OK ("1") carries on with the normal load.
-                if (txtVersion > maxVersionForThisHotWire)
+                if (deviceVersion > maxVersionForThisHotWire)
                 {
                     String messageFromMsgBox;
                     messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains software that may not be compatible with this HotWire!  Select 'OK' to to proceed anyway.", 255, 0, 0);
@@ -109,7 +109,7 @@ namespace SelnoMex
 
                 int versionForReadingThrottleProfiles = Convert.ToInt16(strdeviceVersion);
                 // The throttle-profile memory area is only read on firmware 30 or newer.
-                if (versionForReadingThrottleProfiles >= abletoreadthrottleprofilememoryarea)
+                if (versionForReadingThrottleProfiles >= minVersionForThrottleProfiles)
                 {
                     userThrottleProfileValues = GetThrottleProfiles();
                 }
