@@ -215,20 +215,19 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC(byte[] vals)
         {
-            byte[] tempBy = vals;
             try
             {
-                formattedForTrackbarCurrentUserValues[flash_init_val] = tempBy[flash_init_val];
-                ConvertValuesTakenFromESC_Setting(brake_type, tempBy[brake_type], RTMIN, RTMAX, RTDEFAULT);
-                ConvertValuesTakenFromESC_Setting(brake_throttle_shift, Convert.ToInt16(tempBy[brake_throttle_shift] / 2.55), BSMIN, BSMAX, BSDEFAULT);
-                ConvertValuesTakenFromESC_Setting(reverse_throttle_shift, Convert.ToInt16(tempBy[reverse_throttle_shift] / 2.55), RSMIN, RSMAX, RSDEFAULT);
-                ConvertValuesTakenFromESC_Voltage_Cutoff(tempBy);
-                ConvertValuesTakenFromESC_Setting(drag_brake, Convert.ToInt16(tempBy[drag_brake] / 2.55), DBMIN, DBMAX, DBDEFAULT);
-                ConvertValuesTakenFromESC_Setting(punch_control, Convert.ToInt16(tempBy[punch_control] / 2.55), CLMIN, CLMAX, CLDEFAULT);
-                ConvertValuesTakenFromESC_Setting(fore_throttle_profile, tempBy[fore_throttle_profile], TPMIN, TPMAX, TPDEFAULT);
-                ConvertValuesTakenFromESC_Setting(rev_throttle_profile, tempBy[rev_throttle_profile], BPMIN, BPMAX, BPDEFAULT);
-                ConvertValuesTakenFromESC_Setting(anti_drag_max, Convert.ToInt16(tempBy[anti_drag_max] / 2.2), PCMIN, PCMAX, PCDEFAULT);
-                ConvertValuesTakenFromESC_Setting(center_pad, tempBy[center_pad], NWMIN, NWMAX, NWDEFAULT);
+                formattedForTrackbarCurrentUserValues[flash_init_val] = vals[flash_init_val];
+                ConvertValuesTakenFromESC_Setting(brake_type, vals[brake_type], RTMIN, RTMAX, RTDEFAULT);
+                ConvertValuesTakenFromESC_Setting(brake_throttle_shift, Convert.ToInt16(vals[brake_throttle_shift] / 2.55), BSMIN, BSMAX, BSDEFAULT);
+                ConvertValuesTakenFromESC_Setting(reverse_throttle_shift, Convert.ToInt16(vals[reverse_throttle_shift] / 2.55), RSMIN, RSMAX, RSDEFAULT);
+                ConvertValuesTakenFromESC_Voltage_Cutoff(vals);
+                ConvertValuesTakenFromESC_Setting(drag_brake, Convert.ToInt16(vals[drag_brake] / 2.55), DBMIN, DBMAX, DBDEFAULT);
+                ConvertValuesTakenFromESC_Setting(punch_control, Convert.ToInt16(vals[punch_control] / 2.55), CLMIN, CLMAX, CLDEFAULT);
+                ConvertValuesTakenFromESC_Setting(fore_throttle_profile, vals[fore_throttle_profile], TPMIN, TPMAX, TPDEFAULT);
+                ConvertValuesTakenFromESC_Setting(rev_throttle_profile, vals[rev_throttle_profile], BPMIN, BPMAX, BPDEFAULT);
+                ConvertValuesTakenFromESC_Setting(anti_drag_max, Convert.ToInt16(vals[anti_drag_max] / 2.2), PCMIN, PCMAX, PCDEFAULT);
+                ConvertValuesTakenFromESC_Setting(center_pad, vals[center_pad], NWMIN, NWMAX, NWDEFAULT);
             }
             catch (System.Exception ex)
             {
