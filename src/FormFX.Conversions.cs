@@ -7,7 +7,7 @@ namespace SelnoMex
 {
     public partial class FormFX : System.Windows.Forms.Form
     {
-        #region Settings And Value Convertions
+        #region Settings And Value Conversions
 
         /// <summary>
         /// Builds the settings block written to the ESC from the lbl* fields. Each step writes its

@@ -14,7 +14,7 @@ namespace SelnoMex
         /// <summary>
         /// Height the form grows by to show the firmware strip below ClientSize (y 379-445).
         /// </summary>
-        private int bam_val = 70;
+        private int expandSize = 70;
 
         #region Database
 
@@ -547,19 +547,19 @@ namespace SelnoMex
         #region GUI expander
 
         /// <summary>
-        /// Height changes by bam_val each way, so expand and shrink calls must alternate;
+        /// Height changes by expandSize each way, so expand and shrink calls must alternate;
         /// formIsExpanded records which state the form is in.
         /// </summary>
         private void ExpandFormToShowControls()
         {
-            this.Height = Height + bam_val;
+            this.Height = Height + expandSize;
             formIsExpanded=true;
 
         }
 
         private void ShrinkFormToHideControls()
         {
-            this.Height = Height - bam_val;    
+            this.Height = Height - expandSize;    
             formIsExpanded=false;
         }
         #endregion
