@@ -91,8 +91,7 @@ namespace SelnoMex
         /// </summary>
         private byte[] ConvertValuesToGiveToESC_Drag_Brake(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //drag brake
@@ -112,8 +111,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Brake_Strength(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //brake
@@ -134,8 +132,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Reverse_Strength(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //reverse
@@ -156,8 +153,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Reverse_Type(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //reverse type: slider position 1-3 is the byte (DEF_RT_FOR_FXR 3 = RTDEFAULT)
@@ -178,8 +174,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Throttle_Profile(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //throttle profile
@@ -208,8 +203,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Neutral_Width(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //neutral width: the byte is the slider value (DEF_NW 0x43 = NWDEFAULT 67)
@@ -230,8 +224,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Voltage_Cutoff(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //voltage
@@ -281,8 +274,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Current_Limit(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //current limit: CLMAX 100 ("No Current Limit") is 0xFF (DEF_CL_FOR_FXF)
@@ -302,8 +294,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Push_Control(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //push control
@@ -323,8 +314,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Load_Defaults(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 tempVals = CopyBytesNoControlOwns(defaultvalues, tempVals);
@@ -338,8 +328,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Merge_User_Values(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 // These bytes have no control and are carried over unchanged from the device's
@@ -483,8 +472,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 ConvertValuesTakenFromESC_Flash_Init_Val(tempBy);
@@ -509,8 +497,7 @@ namespace SelnoMex
         //constrain to what display supports. updates data structure
         private void ConvertValuesTakenFromESC_Flash_Init_Val(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 formattedForTrackbarCurrentUserValues[flash_init_val] = tempBy[flash_init_val];
@@ -523,8 +510,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Reverse_Type(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // The byte is the slider position 1-3; anything else shows RTDEFAULT.
@@ -546,8 +532,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Brake_Strength(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int temp = System.Convert.ToInt16((tempBy[brake_throttle_shift]) * 0.3921568627450981); //Percentage, so this is fine
@@ -568,8 +553,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Reverse_Strength(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int temp = System.Convert.ToInt16((tempBy[reverse_throttle_shift]) * 0.3921568627450981); //Percentage, so this is fine
@@ -591,8 +575,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Voltage_Cutoff(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int temp;
@@ -631,8 +614,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Drag_Brake(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // 0.392156... is 100/255, so raw 255 gives 100 and raw 128 gives 50. Raw 0 is
@@ -649,8 +631,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Current_Limit(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // Same 100/255 scale: 0xFF (DEF_CL_FOR_FXF) gives CLMAX, shown as Off. The result
@@ -668,8 +649,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Throttle_Profile(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
 
             try
             {
@@ -691,8 +671,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Radio_Cal(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
 
             try
             {
@@ -711,8 +690,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Neutral_Width(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // The neutral width shown is the raw byte (DEF_NW 0x43 = NWDEFAULT 67).
@@ -728,8 +706,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Push_Control(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // Divides by 2.2 and rounds: raw 132 gives 60. A result of 58 (raw 127-128) is
