@@ -345,7 +345,7 @@ namespace SelnoMex
         /// <summary>
         /// Copies from source the bytes of blocks 0-3 that no shown control sets: the flash init
         /// byte, the unknown bytes, the radio calibration counts, the rest of block 3 (index 25,
-        /// unknown_18, and its neighbours) and the bytes of the controls the ESC type hides. The
+        /// unknown_25, and its neighbours) and the bytes of the controls the ESC type hides. The
         /// built-in defaultvalues holds only 24 bytes, so block 3 is copied only from a longer
         /// source.
         /// </summary>
@@ -377,7 +377,7 @@ namespace SelnoMex
                 tempVals[reverse_throttle_shift] = source[reverse_throttle_shift];
             }
 
-            // block 3 (bytes 24-31) holds unknown_18 (index 25)
+            // block 3 (bytes 24-31) holds unknown_25 (index 25)
             for (int i = unknown_23 + 1; i < 32 && i < source.Length; i++)
             {
                 tempVals[i] = source[i];
@@ -1005,7 +1005,7 @@ namespace SelnoMex
             this.unknown_21 = 21;
             this.unknown_22 = 22;
             this.unknown_23 = 23;
-            this.unknown_18 = 25;
+            this.unknown_25 = 25;
         }
     }
 }

@@ -64,11 +64,7 @@ namespace SelnoMex
         private int unknown_21 = 21;
         private int unknown_22 = 22;
         private int unknown_23 = 23;
-        /// <summary>
-        /// This field holds 25, although its name ends in 18. Refer to it by its value, not its
-        /// name.
-        /// </summary>
-        private int unknown_18 = 25;
+        private int unknown_25 = 25;
         /// <summary>
         /// The throttle profiles start at this device memory address, separate from the main
         /// settings block.
