@@ -160,17 +160,13 @@ namespace SelnoMex
         {   
             // The rows are in ascending firmware_version order and newerVersionExists is
             // overwritten on every pass, so the result follows the last row, the highest version.
-            string strversion;
-            strversion = strdeviceVersion;
-
-            int deviceVersion = Convert.ToInt32(strversion);
+            int deviceVersion = Convert.ToInt32(strdeviceVersion);
 
             for(int i=0; i<newerrecordquantity; i++)
             {
-                string strReleaseVersions = firmwareVersions[i]; 
-                int currentVersion = Convert.ToInt32(strReleaseVersions);
+                int rowVersion = Convert.ToInt32(firmwareVersions[i]);
 
-                if (deviceVersion < currentVersion)
+                if (deviceVersion < rowVersion)
                 {
                     newerVersionExists = true;
                     newerVersions[i] = id[i];

@@ -536,10 +536,7 @@ namespace SelnoMex
             // The clock timer is stopped while the bootloader string is read from the device, and
             // restarted afterwards. It is not restarted if the read throws.
             tmrClock.Enabled = false;
-            string devVersion;
-            string deviceVersion;
-            deviceVersion = _commDev.GetBootloaderVersion();
-            devVersion = deviceVersion.ToString();
+            string devVersion = _commDev.GetBootloaderVersion();
 
             // The bootloader string is split by position: the first four characters are the unit
             // type and the rest is the version. Remove(4, 3) keeps the first four and any
@@ -555,10 +552,7 @@ namespace SelnoMex
         private string ExtractCurrentVersion()
         {
             tmrClock.Enabled = false;
-            string devVersion;
-            string deviceVersion;
-            deviceVersion = _commDev.GetBootloaderVersion();
-            devVersion = deviceVersion.ToString();
+            string devVersion = _commDev.GetBootloaderVersion();
 
             // Remove(0, 4) drops the four type characters and keeps the rest as the version text.
             // For a seven-character string "FXR0029" this gives "029", which Convert.ToInt16 later
