@@ -31,8 +31,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValueDB = trackBarValueDB.ToString();
-                labelDragBrakeLED.Text = strtrackBarValueDB;
+                labelDragBrakeLED.Text = trackBarValueDB.ToString();
             }
         }
 
@@ -55,8 +54,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValueBS = trackBarValueBS.ToString();
-                labelBrakeStrengthLED.Text = strtrackBarValueBS;
+                labelBrakeStrengthLED.Text = trackBarValueBS.ToString();
             }
         }
 
@@ -79,8 +77,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValueNW = trackBarValueNW.ToString();
-                labelNeutralWidthLED.Text = strtrackBarValueNW;
+                labelNeutralWidthLED.Text = trackBarValueNW.ToString();
             }
         }
 
@@ -103,8 +100,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValueRS = trackBarValueRS.ToString();
-                labelReverseStrengthLED.Text = strtrackBarValueRS;
+                labelReverseStrengthLED.Text = trackBarValueRS.ToString();
             }
         }
 
@@ -129,8 +125,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValuePC = trackBarValuePC.ToString();
-                labelPushControlLED.Text = strtrackBarValuePC;
+                labelPushControlLED.Text = trackBarValuePC.ToString();
             }
         }
 
@@ -155,8 +150,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValueCL = trackBarValueCL.ToString();
-                labelCurrentLimitLED.Text = strtrackBarValueCL;
+                labelCurrentLimitLED.Text = trackBarValueCL.ToString();
             }
         }
 
@@ -184,8 +178,7 @@ namespace SelnoMex
             }
             else
             {
-                string strtrackBarValueVC = trackBarValueVC.ToString();
-                labelVoltageCutoffLED.Text = strtrackBarValueVC + "S";
+                labelVoltageCutoffLED.Text = trackBarValueVC.ToString() + "S";
                 this.numericUpDown1.Visible = false;
             }
             // The top position means a custom cutoff entered in numericUpDown1, which sits over
@@ -254,8 +247,7 @@ namespace SelnoMex
             }
             else
             {
-                string strThrottleProfileLED = lblTP_temp.ToString();
-                labelThrottleProfileLED.Text = strThrottleProfileLED;
+                labelThrottleProfileLED.Text = lblTP_temp.ToString();
             }
         } // end throttleProfileScroll
 
@@ -283,8 +275,7 @@ namespace SelnoMex
             }
             else
             {
-                string strBrakeProfileLED = lblBP_temp.ToString();
-                labelBrakeProfileLED.Text = strBrakeProfileLED;
+                labelBrakeProfileLED.Text = lblBP_temp.ToString();
             }
         } // end brakeProfileScroll
 
@@ -524,9 +515,7 @@ namespace SelnoMex
             labelVoltageCutoffLED.BackColor = System.Drawing.Color.Black;
 
             trackBarDragBrake.Value = DBMAX;
-            int lblDR_temp = trackBarDragBrake.Value;			// Get the current value of the trackbar
-            string strDragBrakeLED = lblDR_temp.ToString();
-            labelDragBrakeLED.Text = strDragBrakeLED;
+            labelDragBrakeLED.Text = trackBarDragBrake.Value.ToString();
             // Red marks drag brake as the field just set from the menu (the other listed LEDs are
             // reset to black first), until the refresh below paints every LED black again.
             labelDragBrakeLED.BackColor = Color.Red;
@@ -542,7 +531,6 @@ namespace SelnoMex
             labelVoltageCutoffLED.BackColor = System.Drawing.Color.Black;
 
             trackBarDragBrake.Value = DBMIN;
-            int lblDR_temp = trackBarDragBrake.Value;			// Get the current value of the trackbar
             // The minimum position is shown as "Off" rather than as a number.
             labelDragBrakeLED.Text = "Off";
             labelDragBrakeLED.BackColor = System.Drawing.Color.Red;
