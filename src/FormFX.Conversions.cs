@@ -181,7 +181,7 @@ namespace SelnoMex
                 byte tempByte = (byte)lblTP;
                 if (tempByte > TPMAX)
                 {
-                    tempByte = 3;
+                    tempByte = (byte)TPDEFAULT;
                 }
                 tempVals[fore_throttle_profile] = tempByte;
 
@@ -189,7 +189,7 @@ namespace SelnoMex
                 byte tempByte2 = (byte)lblBP;
                 if (tempByte2 > BPMAX)
                 {
-                    tempByte2 = 3;
+                    tempByte2 = (byte)BPDEFAULT;
                 }
                 tempVals[rev_throttle_profile] = tempByte2;
             }

@@ -701,7 +701,7 @@ namespace SelnoMex
         private void TP6ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             // 6 is TPMAX, the menu's "Custom Profile 1".
-            trackBarThrottleProfile.Value = 6;
+            trackBarThrottleProfile.Value = TPMAX;
             bool batchUpdate = true;
             UpdateTrackbarsToShowNewValues(batchUpdate);
         }
@@ -790,7 +790,7 @@ namespace SelnoMex
         {
             // 1 is no cutoff, 2 the 2S LiPo cutoff, 3 the 3S LiPo cutoff and 4 (VCMAX) the custom
             // value in numericUpDown1.
-            trackBarVoltageCutoff.Value = 4;
+            trackBarVoltageCutoff.Value = VCMAX;
             bool batchUpdate = true;
             UpdateTrackbarsToShowNewValues(batchUpdate);
         }
