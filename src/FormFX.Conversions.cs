@@ -393,7 +393,7 @@ namespace SelnoMex
 
             // Counts the 8-byte block index passed to the device; it must match the block the
             // bytes were sliced from.
-            int tempcount = 0;
+            int block = 0;
             // The clock timer stays off for the whole write and is turned back on at the end.
             tmrClock.Enabled = false;
 
@@ -445,14 +445,14 @@ namespace SelnoMex
 
                 // Blocks 0 to 3 (bytes 0-31) hold every FX setting; the first argument is the
                 // block index, so block n carries bytes n*8 to n*8+7.
-                _commDev.SetProgramValues(tempcount, real1,0); tempcount++;
-                _commDev.SetProgramValues(tempcount, real2,0); tempcount++;
-                _commDev.SetProgramValues(tempcount, real3,0); tempcount++;
-                _commDev.SetProgramValues(tempcount, real4,0);
+                _commDev.SetProgramValues(block, real1,0); block++;
+                _commDev.SetProgramValues(block, real2,0); block++;
+                _commDev.SetProgramValues(block, real3,0); block++;
+                _commDev.SetProgramValues(block, real4,0);
 
-                int number = 2;
+                int boxType = 2;
                 string strAnswer;
-                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(number, "Selected Settings Saved!", 192, 192, 192));
+                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(boxType, "Selected Settings Saved!", 192, 192, 192));
                 if (strAnswer.Equals("1"))
                 {
                 }
@@ -579,7 +579,7 @@ namespace SelnoMex
             try
             {
                 int temp;
-                double temp1;
+                double volts;
                 switch (tempBy[v_cutoff])
                 {
                     case 0x00: temp = 1; break;
@@ -597,8 +597,8 @@ namespace SelnoMex
                 {
                     // Each raw step above VC_MINIMUM adds 0.075 V to VC_VOLT_MIN: 121 gives 9.0 V.
                     double voltStep = (VC_VOLT_MAX - VC_VOLT_MIN) / (VC_MAXIMUM - VC_MINIMUM);
-                    temp1 = VC_VOLT_MIN + (double)(tempBy[custom_v_cutoff] - VC_MINIMUM) * voltStep;
-                    numericUpDown1.Value = Math.Round((decimal)temp1, 3);
+                    volts = VC_VOLT_MIN + (double)(tempBy[custom_v_cutoff] - VC_MINIMUM) * voltStep;
+                    numericUpDown1.Value = Math.Round((decimal)volts, 3);
                 }
                 // The raw custom byte is stored whatever its validity.
                 formattedForTrackbarCurrentUserValues[custom_v_cutoff] = tempBy[custom_v_cutoff];
@@ -929,8 +929,8 @@ namespace SelnoMex
             catch
             {
                 //Display error message
-                int x = 5;
-                string val = CustomMessageBox.MyMessageBox.ShowBox(x, "Some of the user values \nare outside the expected range! \nYour ESC may not be compatible \n with this version of the HotWire.", 255, 255, 0);
+                int boxType = 5;
+                string val = CustomMessageBox.MyMessageBox.ShowBox(boxType, "Some of the user values \nare outside the expected range! \nYour ESC may not be compatible \n with this version of the HotWire.", 255, 255, 0);
                 if (val.Equals("1"))
                 {
                     //do nothing;

@@ -429,8 +429,8 @@ namespace SelnoMex
 		private void ThreadTask1()
 		{
 
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
+			int boxType = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
 			if(answer.Equals("1"))
 			{}
 			if(answer.Equals("2"))
@@ -441,8 +441,8 @@ namespace SelnoMex
 		private void ThreadTask2()
 		{
 
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
+			int boxType = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -452,8 +452,8 @@ namespace SelnoMex
 		private void ThreadTask3()
 		{
 
-			int x = 3;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
+			int boxType = 3;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -461,8 +461,8 @@ namespace SelnoMex
 		//this thread task controls the fourth stage of communication to the ESC during the update process
 		private void ThreadTask4()
 		{
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
+			int boxType = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -470,8 +470,8 @@ namespace SelnoMex
 		//this thread task controls the fifth stage of communication to the ESC during the update process
 		private void ThreadTask5()
 		{
-			int x = 35;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
+			int boxType = 35;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -481,8 +481,8 @@ namespace SelnoMex
 		private void DoAllTheStuffThatTheUpdateButtonNormallyDoes()
 		{
 			byte[] setting = new byte[100]; // setting buffer
-			int x = 7;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
+			int boxType = 7;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
 			if(answer.Equals("1"))
 			{}
 			if(answer.Equals("2"))
@@ -503,8 +503,8 @@ namespace SelnoMex
 						ConvertValuesTakenFromESC(this.defaultvalues); //mutates variables referenced in the labels, i.e show new ESC settings
 						bool isControllerDefaultUpdate = false;
 						UpdateTrackbarsToShowNewValues(isControllerDefaultUpdate); //refreshes based on the new default values but without trying to overwrite them
-						bool RequestFormattedValuesToSendToESC = false;
-						setting = ConvertValuesToGiveToESC(RequestFormattedValuesToSendToESC);
+						bool mergeWithUserVals = false;
+						setting = ConvertValuesToGiveToESC(mergeWithUserVals);
 
 						SendFormattedSettingsToESC(setting);
 					}//end of if IsConnected
@@ -521,12 +521,12 @@ namespace SelnoMex
 				catch(Exception exc)
 				{
 					int MessagePassHandlerUpdate = 10;
-					string errorDatabaseNotAvailable = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
-					if(errorDatabaseNotAvailable.Equals("1"))
+					string result = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+					if(result.Equals("1"))
 					{
 						this.Close();
 					}
-					if(errorDatabaseNotAvailable.Equals("2"))
+					if(result.Equals("2"))
 					{
 						this.Close();
 					}
@@ -599,8 +599,8 @@ namespace SelnoMex
             // device.
             defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
             ConvertValuesTakenFromESC(defaultvalues);
-            bool boolTimingDependant = false;
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = false;
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         } // end buttondisplaydefaults_Click
 
         /************************************************************************************************
@@ -649,8 +649,8 @@ namespace SelnoMex
             // Convert the data formatting from the data string we get back
             // to values recognized by the software.
             ConvertValuesTakenFromESC(valuesFromESC);
-            bool boolTimingDependant = false;
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = false;
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         } // end buttonGetCurrentValues_Click
 
         // Shows the list with all the firmware releases
