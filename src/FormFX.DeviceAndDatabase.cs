@@ -99,7 +99,7 @@ namespace SelnoMex
             key=defkey;
             //Connect to the database by assigning the connection string
             string strConnection;
-            byte[] defaultvalues = new byte[100];
+            byte[] values = new byte[100];
             strConnection = GetDBConnectionString();
 
             OleDbConnection objConnection;           
@@ -126,7 +126,7 @@ namespace SelnoMex
                     for(int i=2; i<=49 ; i++)
                     {
                         int defaultvalue = dataReader.GetInt32(i);
-                        defaultvalues[i-2] = (byte) defaultvalue; 
+                        values[i-2] = (byte) defaultvalue; 
                     }
                 }
                  // Close everything that we use last to first
@@ -149,9 +149,9 @@ namespace SelnoMex
             //        **If zero is returned from the flash initialization var then no data has been returned,
             //          no matching device to firmware ID exists, or the database has been corrupted.**
             if (key == 0)
-                defaultvalues = this.defaultvalues;
+                values = this.defaultvalues;
             
-            return(defaultvalues);
+            return(values);
         }
 
         //Basically this is the main method that determines if the user is using a version of the ESC
@@ -228,7 +228,7 @@ namespace SelnoMex
 		/// </summary>
 		private byte[] GetCurrentSettings()
 		{
-			byte[] userUnformattedCurrentValues = new byte[100];
+			byte[] values = new byte[100];
 			byte[] dataBuf = new byte[8];
 			byte[] dataBuf2 = new byte[8];
 			byte[] dataBuf3 = new byte[8];
@@ -245,37 +245,37 @@ namespace SelnoMex
                 dataBuf = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf){values[w]=z;w=w+1;}
 
 
                 dataBuf2 = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf2){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf2){values[w]=z;w=w+1;}
 
 
                 dataBuf3 = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf3){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf3){values[w]=z;w=w+1;}
 
 
                 dataBuf4 = _commDev.GetProgramValues(address);
 
-                foreach(byte z in dataBuf4){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf4){values[w]=z;w=w+1;}
 
 			}
 			catch
 			{
 				// The defaults are copied into the 100-byte array, so index 25 can still be read.
-				userUnformattedCurrentValues = new byte[100];
-				defaultvalues.CopyTo(userUnformattedCurrentValues, 0);
+				values = new byte[100];
+				defaultvalues.CopyTo(values, 0);
 			}
 
 			tmrClock.Enabled = true;
 			
 			//return unformatted array that will be processed to update the user interface
-			return(userUnformattedCurrentValues);
+			return(values);
 		}
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace SelnoMex
         /// </summary>
         private byte[] GetThrottleProfiles()
         {
-            byte[] userThrottleProfileValues =  new byte[100];
+            byte[] values =  new byte[100];
 			byte[] dataBuf = new byte[8];
             int address = throttleprofilememoryaddress;
 
@@ -301,17 +301,17 @@ namespace SelnoMex
                     dataBuf = _commDev.GetThrottleValues(address);
                     address += 1;
 
-                    foreach(byte z in dataBuf){userThrottleProfileValues[v]=z;v=v+1;}
+                    foreach(byte z in dataBuf){values[v]=z;v=v+1;}
                 }
 			}
 			catch
 			{
-                userThrottleProfileValues =  defaultthrottlevalues;
+                values =  defaultthrottlevalues;
 			}
             
 			tmrClock.Enabled = true;
 			
-            return(userThrottleProfileValues);
+            return(values);
         }
         #endregion
 
@@ -390,9 +390,7 @@ namespace SelnoMex
 				}
 				else
 				{
-					string strBootLoaderVersion=_commDev.GetBootloaderVersion();
-					
-							this._deviceVersion=strBootLoaderVersion;
+					this._deviceVersion=_commDev.GetBootloaderVersion();
 							_commDev.EraseFlash();
 					this.Visible=false; //This is set because there was no way to hide this messagebox without hiding the mdiform.
 					trd5 = new Thread(new ThreadStart(ThreadTask5));     
