@@ -17,7 +17,7 @@ namespace SelnoMex
     /// </summary>
     public partial class FormR1 : System.Windows.Forms.Form
     {
-        #region Settings And Value Convertions
+        #region Settings And Value Conversions
 
         /// <summary>
         /// Builds the full settings block written to the ESC from the current form controls. Each

@@ -1028,19 +1028,19 @@ namespace SelnoMex
         #region GUI expander
 
         /// <summary>
-        /// Width changes by bam_val each way, so expand and shrink calls must alternate;
+        /// Width changes by expandSize each way, so expand and shrink calls must alternate;
         /// formIsExpanded records which state the form is in.
         /// </summary>
         private void ExpandFormToShowControls()
         {
-            this.Width = Width + bam_val;
+            this.Width = Width + expandSize;
             formIsExpanded=true;
 
         }
 
         private void ShrinkFormToHideControls()
         {
-            this.Width = Width - bam_val;    
+            this.Width = Width - expandSize;    
             formIsExpanded=false;
         }
 

@@ -846,9 +846,9 @@ namespace SelnoMex
         // Sets the form to display the settings for an R1
         private void ShowR1SettingsHideRSandRX8Settings()
         {
-            // The R1 layout shows only voltage cutoff and timing advance. bam_val is set to 80,
+            // The R1 layout shows only voltage cutoff and timing advance. expandSize is set to 80,
             // the same as for the RS.
-            bam_val = 80;
+            expandSize = 80;
             ShowVoltageCutoffControls();
             ShowTimingAdvanceControls();
             HideTurboBoostControls();
@@ -868,7 +868,7 @@ namespace SelnoMex
         {
             // The RS layout shows every timing, boost, turbo, direction and 1S control, and hides
             // the RX8 cutoff.
-            bam_val = 80;
+            expandSize = 80;
             ShowVoltageCutoffControls();
             //Show Timing And Boost Stuff
             ShowTimingAdvanceControls();
@@ -886,8 +886,8 @@ namespace SelnoMex
         private void ShowRX8SettingsHideR1AndRSSettings()
         {
             // The RX8 layout uses its own voltage cutoff control and hides sensored-only, boost
-            // and turbo. bam_val is set to 80, as for the R1 and the RS.
-            bam_val = 80;
+            // and turbo. expandSize is set to 80, as for the R1 and the RS.
+            expandSize = 80;
             HideVoltageCutoffControls();
             HideSensoredOnlyControls();
             //Hide Timing And Boost Stuff

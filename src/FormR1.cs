@@ -277,7 +277,7 @@ namespace SelnoMex
 		/// <summary>
 		/// Default for timing mix, inside the MIN_TIMING_MIX to MAX_TIMING_MIX range.
 		/// </summary>
-		private  int TMDEFAULF  = 12;
+		private  int TMDEFAULT  = 12;
 		
 		private int STARTRPMDEFAULT       = 300;
 		private int ENDRPMDEFAULT         = 1000;
@@ -389,7 +389,7 @@ namespace SelnoMex
 		private int recordnumber;
 		private int newerrecordquantity;
 
-		private int bam_val;
+		private int expandSize;
 
 		/// <summary>
 		/// Panel sizes or offsets for the expanded and collapsed layouts. They pair with
