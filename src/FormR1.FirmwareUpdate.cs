@@ -13,15 +13,14 @@ namespace SelnoMex
 	{
 		void ConvertValuesTakenFromESC_Turbo_Ramp(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 
 			try
 			{
 				// 0.3921568627450980 is 100/255, so the full byte range 0..255 maps to 0..100;
 				// e.g. a stored 128 gives 50.2, rounded to 50. Byte 0 would give 0, so the lower
 				// clamp lifts it to 1.
-				int val5=System.Convert.ToInt16(tempsv12345[timing_mix] * 0.3921568627450980);
+				int val5=System.Convert.ToInt16(tempBy[timing_mix] * 0.3921568627450980);
 				if(val5>100)
 				{
 					val5=100;
@@ -37,16 +36,16 @@ namespace SelnoMex
 				// The profile byte picks which custom ramp drives the spinner: TPROMAX-1 uses
 				// custom_1, TPROMAX uses custom_2, and any other profile leaves the spinner
 				// unchanged and only records both ramps.
-				if (tempsv12345[timing_profile]==TPROMAX-1)
+				if (tempBy[timing_profile]==TPROMAX-1)
 				{
 					// Only custom_1 is range-checked here, yet custom_2 is copied too. An
 					// out-of-range custom_1 resets both recorded ramps to MIN_TURBO_RAMP.
-					if ((tempsv12345[turbo_boost_ramp_custom_1]<=MAX_TURBO_RAMP)&&(tempsv12345[turbo_boost_ramp_custom_1]>=MIN_TURBO_RAMP))
+					if ((tempBy[turbo_boost_ramp_custom_1]<=MAX_TURBO_RAMP)&&(tempBy[turbo_boost_ramp_custom_1]>=MIN_TURBO_RAMP))
 					{
-						numericUpDownTurboRamp.Value=(int)tempsv12345[turbo_boost_ramp_custom_1];
+						numericUpDownTurboRamp.Value=(int)tempBy[turbo_boost_ramp_custom_1];
 						labelDashTurboRamp.Text=numericUpDownTurboRamp.Value.ToString();
-						lblTR=(int)tempsv12345[turbo_boost_ramp_custom_1];
-						lblTR2=(int)tempsv12345[turbo_boost_ramp_custom_2];
+						lblTR=(int)tempBy[turbo_boost_ramp_custom_1];
+						lblTR2=(int)tempBy[turbo_boost_ramp_custom_2];
 					}
 					else 
 					{
@@ -57,17 +56,17 @@ namespace SelnoMex
 
 					}
 				}
-				else if(tempsv12345[timing_profile]==TPROMAX)
+				else if(tempBy[timing_profile]==TPROMAX)
 				{
-					if ((tempsv12345[turbo_boost_ramp_custom_2]<=MAX_TURBO_RAMP)&&(tempsv12345[turbo_boost_ramp_custom_2]>=MIN_TURBO_RAMP))
+					if ((tempBy[turbo_boost_ramp_custom_2]<=MAX_TURBO_RAMP)&&(tempBy[turbo_boost_ramp_custom_2]>=MIN_TURBO_RAMP))
 					{
-						numericUpDownTurboRamp.Value=(int)tempsv12345[turbo_boost_ramp_custom_2];
+						numericUpDownTurboRamp.Value=(int)tempBy[turbo_boost_ramp_custom_2];
 						labelDashTurboRamp.Text=numericUpDownTurboRamp.Value.ToString();
 
 						// Both ramps are kept even though only custom_2 is shown, so that saving
 						// later writes back the profile that isn't selected without changing it.
-						lblTR=(int)tempsv12345[turbo_boost_ramp_custom_1];
-						lblTR2=(int)tempsv12345[turbo_boost_ramp_custom_2];
+						lblTR=(int)tempBy[turbo_boost_ramp_custom_1];
+						lblTR2=(int)tempBy[turbo_boost_ramp_custom_2];
 					
 					}
 					else 
@@ -81,10 +80,10 @@ namespace SelnoMex
 				}
 				else
 				{
-					if ((tempsv12345[turbo_boost_ramp_custom_1]<=MAX_TURBO_RAMP)&&(tempsv12345[turbo_boost_ramp_custom_1]>=MIN_TURBO_RAMP))
+					if ((tempBy[turbo_boost_ramp_custom_1]<=MAX_TURBO_RAMP)&&(tempBy[turbo_boost_ramp_custom_1]>=MIN_TURBO_RAMP))
 					{
-						lblTR=(int)tempsv12345[turbo_boost_ramp_custom_1];
-						lblTR2=(int)tempsv12345[turbo_boost_ramp_custom_2];
+						lblTR=(int)tempBy[turbo_boost_ramp_custom_1];
+						lblTR2=(int)tempBy[turbo_boost_ramp_custom_2];
 					}
 					else 
 					{
@@ -105,22 +104,21 @@ namespace SelnoMex
 
 		void ConvertValuesTakenFromESC_RPM(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 
 			try
 			{
 				// The engage RPM is big-endian across two bytes, hi*256+lo, e.g. hi 0x12 and lo
 				// 0x34 give 4660. Because both parts are bytes, the sum lies in 0..65535, so the
 				// val5<0 check never fires.
-				int val5=tempsv12345[sensor_boost_engage_hi_custom_1] * 256;
-				val5+=tempsv12345[sensor_boost_engage_lo_custom_1];
+				int val5=tempBy[sensor_boost_engage_hi_custom_1] * 256;
+				val5+=tempBy[sensor_boost_engage_lo_custom_1];
 				lblRPM_START=val5;
 				if(val5<0)
 				{
 					lblRPM_START=STARTRPMDEFAULT_ENGAGE;
 				}
-				int val2=tempsv12345[sensor_boost_range_custom_1];
+				int val2=tempBy[sensor_boost_range_custom_1];
 				lblRPM_RANGE= val2;
 
 				// The range byte is an exponent: the end RPM equals the start minus 2^range. For
@@ -135,14 +133,14 @@ namespace SelnoMex
 				}
 				lblRPM_END=tempEndvalue2;
 
-				int val9=tempsv12345[sensor_boost_engage_hi_custom_2] * 256;
-				val9+=tempsv12345[sensor_boost_engage_lo_custom_2];
+				int val9=tempBy[sensor_boost_engage_hi_custom_2] * 256;
+				val9+=tempBy[sensor_boost_engage_lo_custom_2];
 				lblRPM_START2=val9;
 				if(val9<0)
 				{
 					lblRPM_START2=STARTRPMDEFAULT_ENGAGE;
 				}
-				int val10=tempsv12345[sensor_boost_range_custom_2];
+				int val10=tempBy[sensor_boost_range_custom_2];
 				lblRPM_RANGE2= val10;
 
 				float tempRangeAsFloat =System.Convert.ToInt16(val10);
@@ -157,14 +155,14 @@ namespace SelnoMex
 				// The RPM controls are filled in only when one of the two custom profiles is
 				// active. For other profiles the parsed values are stored in the label fields
 				// alone.
-				if(tempsv12345[timing_profile]==TPROMAX-1)
+				if(tempBy[timing_profile]==TPROMAX-1)
 				{
-					int val31= tempsv12345[timing_profile];
+					int val31= tempBy[timing_profile];
 					PopulateRPMControlsWithUserValues(val31);
 				}
-				else if(tempsv12345[timing_profile]==TPROMAX)
+				else if(tempBy[timing_profile]==TPROMAX)
 				{
-					int val31= tempsv12345[timing_profile];
+					int val31= tempBy[timing_profile];
 					PopulateRPMControlsWithUserValues(val31);
 				}
 
@@ -177,8 +175,7 @@ namespace SelnoMex
 
 		void ConvertValuesTakenFromESC_Timing_Profile(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 			try
 			{
 				int intDeviceVersion;
@@ -188,9 +185,9 @@ namespace SelnoMex
 				// retry exception.
 				if (intDeviceVersion >=208)
 				{
-					formattedForTrackbarCurrentUserValues[timing_profile]=tempsv12345[timing_profile]; 
+					formattedForTrackbarCurrentUserValues[timing_profile]=tempBy[timing_profile]; 
 
-					lblTPRO=tempsv12345[timing_profile];
+					lblTPRO=tempBy[timing_profile];
 
 					// A profile below TPROMAX-1 is not a custom profile, so the user-profile
 					// update is suppressed.
@@ -200,7 +197,7 @@ namespace SelnoMex
 					}
 					// Only the trackbar copy is forced to 1 when the profile falls outside 1..7;
 					// lblTPRO still holds the raw device value.
-					if ((tempsv12345[timing_profile]<1)||(tempsv12345[timing_profile]>7))
+					if ((tempBy[timing_profile]<1)||(tempBy[timing_profile]>7))
 						formattedForTrackbarCurrentUserValues[timing_profile]=1;
 				}
 			}
@@ -214,15 +211,14 @@ namespace SelnoMex
 
 		void ConvertValuesTakenFromESC_Throttle_Minimum(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 
 			try
 			{
 				// The stored byte is three times the trackbar value, and integer division drops
 				// the remainder, e.g. 100 gives 33. A value above TMINMAX resets to the default
 				// instead of being clamped to the maximum.
-				int val21=System.Convert.ToInt16(tempsv12345[throttle_minimum]/3);
+				int val21=System.Convert.ToInt16(tempBy[throttle_minimum]/3);
 				if(val21>TMINMAX)
 				{
 					val21=THMINDEFAULT;
@@ -242,14 +238,13 @@ namespace SelnoMex
 
 		void ConvertValuesTakenFromESC_Brake_Minimum(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 
 			try
 			{
 				// This uses the same byte/3 scaling as the throttle minimum; an overlarge value
 				// falls back to BRMINDEFAULT.
-				int val25=System.Convert.ToInt16(tempsv12345[brake_minimum]/3);
+				int val25=System.Convert.ToInt16(tempBy[brake_minimum]/3);
 				if(val25>BMINMAX)
 				{
 					val25=BRMINDEFAULT;
@@ -269,8 +264,7 @@ namespace SelnoMex
 
 		void ConvertValuesTakenFromESC_Stock_Brakes_Enabled(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 
 			try
 			{
@@ -280,13 +274,13 @@ namespace SelnoMex
 			// can be written back as it was.
 			if (intDeviceVersion >= minVersionForThisHotWire)
 				{
-					formattedForTrackbarCurrentUserValues[stock_brakes_enabled]=tempsv12345[stock_brakes_enabled]; 
+					formattedForTrackbarCurrentUserValues[stock_brakes_enabled]=tempBy[stock_brakes_enabled]; 
 					if (formattedForTrackbarCurrentUserValues[stock_brakes_enabled]==1) 
 						checkBoxStockBrakes.Checked=true;
 					else checkBoxStockBrakes.Checked=false;
 				}
 				else
-					formattedForTrackbarCurrentUserValues[unknown_7]=tempsv12345[unknown_7]; 
+					formattedForTrackbarCurrentUserValues[unknown_7]=tempBy[unknown_7]; 
 			}
 			catch
 			{
@@ -295,22 +289,21 @@ namespace SelnoMex
 		}
 		void ConvertValuesTakenFromESC_Cleanup(byte[] vals) 
 		{
-			byte[] tempsv12345 = new byte[100];
-			tempsv12345 = vals;
+			byte[] tempBy = vals;
 			//we will store the values in an array so that we can save them again when the user changes an option.
 			//This is done so that the other values can be left as is.
 			try
 			{
 				// These fields are copied verbatim so that a later save returns the same bytes for
 				// every setting that this form does not edit.
-				formattedForTrackbarCurrentUserValues[cutoff_type]=tempsv12345[cutoff_type]; 
-				formattedForTrackbarCurrentUserValues[soft_start]=tempsv12345[soft_start]; 
-				formattedForTrackbarCurrentUserValues[unknown_7]=tempsv12345[unknown_7]; 
-				formattedForTrackbarCurrentUserValues[unknown_9]=tempsv12345[unknown_9]; 
-				formattedForTrackbarCurrentUserValues[unknown_10]=tempsv12345[unknown_10]; 
-				formattedForTrackbarCurrentUserValues[unknown_12]=tempsv12345[unknown_12]; 
-				formattedForTrackbarCurrentUserValues[unknown_13]=tempsv12345[unknown_13]; 
-				formattedForTrackbarCurrentUserValues[unknown_31]=tempsv12345[unknown_31]; 
+				formattedForTrackbarCurrentUserValues[cutoff_type]=tempBy[cutoff_type]; 
+				formattedForTrackbarCurrentUserValues[soft_start]=tempBy[soft_start]; 
+				formattedForTrackbarCurrentUserValues[unknown_7]=tempBy[unknown_7]; 
+				formattedForTrackbarCurrentUserValues[unknown_9]=tempBy[unknown_9]; 
+				formattedForTrackbarCurrentUserValues[unknown_10]=tempBy[unknown_10]; 
+				formattedForTrackbarCurrentUserValues[unknown_12]=tempBy[unknown_12]; 
+				formattedForTrackbarCurrentUserValues[unknown_13]=tempBy[unknown_13]; 
+				formattedForTrackbarCurrentUserValues[unknown_31]=tempBy[unknown_31]; 
 			}
 			catch
 			{
