@@ -25,8 +25,7 @@ namespace SelnoMex
     {
         private byte[] ConvertValuesToGiveToESC_(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // ToInt16 fails on a version string that is not numeric or is above 32767; the
@@ -44,8 +43,7 @@ namespace SelnoMex
             {
                 throw new Exception();
             }
-            // The array is returned as it came in; tempBy only refers to vals, so the 100-byte
-            // array made above is never used.
+            // The array is returned as it came in; tempBy only refers to vals.
             return tempBy;
         }
 
@@ -190,8 +188,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // Order matters: Sensored_Only and Turbo_Boost both read the timing_profile byte.
@@ -233,8 +230,7 @@ namespace SelnoMex
         //constrain to what display supports. updates data structure
         private void ConvertValuesTakenFromESC_Flash_Init_Val(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // A byte is always within 0-255, so the range check below never changes the value.
@@ -250,8 +246,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Shift_Advance(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int value = tempBy[shift_advance];
@@ -304,8 +299,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Voltage_Cutoff(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
 
@@ -430,8 +424,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Brake_Strength(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // 0.78125 is 100/128, so raw 128 gives 100%, raw 64 gives 50%, and raw 127 gives
@@ -453,8 +446,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Motor_Type(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int brakeTypeValue;
@@ -512,8 +504,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Reverse_Strength(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // Same 100/128 scale as brake strength; this one has no lower clamp, but a byte
@@ -534,8 +525,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Motor_Direction(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int firmwareAsNumber = System.Convert.ToInt16(strdeviceVersion);
@@ -571,8 +561,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Drag_Brake(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // 0.392156... is 100/255, so raw 255 gives 100 and raw 128 gives 50. Values that
@@ -590,8 +579,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Current_Limit(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
 
@@ -619,8 +607,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Throttle_Profile(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
 
             try
             {
@@ -636,8 +623,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Radio_Cal(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
 
             try
             {
@@ -654,8 +640,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Neutral_Width(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // The neutral width shown is the raw byte minus 30, so raw bytes below 30 give
@@ -671,8 +656,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Push_Control(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 // Divides by 2.2 and rounds: raw 132 gives 60. A result of 58 (raw 127-128) is
@@ -690,8 +674,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Sensored_Only(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 formattedForTrackbarCurrentUserValues[sensor_run_only_custom_1] = tempBy[sensor_run_only_custom_1];
@@ -787,8 +770,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Boost(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int firmwareAsNumber = System.Convert.ToInt16(strdeviceVersion);
@@ -848,8 +830,7 @@ namespace SelnoMex
         /// </summary>
         private void ConvertValuesTakenFromESC_Low_Voltage(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 int firmwareAsNumber = System.Convert.ToInt16(strdeviceVersion);
@@ -921,8 +902,7 @@ namespace SelnoMex
 
         private void ConvertValuesTakenFromESC_Turbo_Boost(byte[] vals)
         {
-            byte[] tempBy = new byte[100];
-            tempBy = vals;
+            byte[] tempBy = vals;
             try
             {
                 double temp1;

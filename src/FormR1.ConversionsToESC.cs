@@ -141,13 +141,12 @@ namespace SelnoMex
 
         /// <summary>
         /// The ConvertValuesToGiveToESC_* helpers all follow one pattern. Each writes into and
-        /// returns the array it is passed; the new byte[100] is discarded at once. Any exception is
+        /// returns the array it is passed. Any exception is
         /// rethrown as a bare Exception and the original is lost.
         /// </summary>
         private byte[] ConvertValuesToGiveToESC_Drag_Brake(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //drag brake
@@ -173,8 +172,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Timing_Advance(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //timing advance
@@ -205,8 +203,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Brake_Strength(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //brake
@@ -228,8 +225,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Reverse_Strength(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //reverse
@@ -251,8 +247,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Throttle_Profile(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //throttle profile
@@ -272,8 +267,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Neutral_Width(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //neutral width
@@ -295,8 +289,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Voltage_Cutoff(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //voltage
@@ -477,8 +470,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Motor_Type(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //motor type
@@ -530,8 +522,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Current_Limit(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //current limit
@@ -555,8 +546,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Push_Control(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //push control
@@ -576,8 +566,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Sensored_Only(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //sensor run only custom
@@ -632,8 +621,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Boost(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //boost
@@ -667,8 +655,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Motor_Direction(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //direction
@@ -700,8 +687,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Turbo_Boost(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //boost type   
@@ -771,8 +757,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Timing_Mix(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 //timing mix
@@ -810,8 +795,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Custom_Profiles(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 int firmwareVersion = Convert.ToInt16(strdeviceVersion);
@@ -832,8 +816,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Load_Defaults(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 tempVals[flash_init_val] = defaultvalues[flash_init_val];
@@ -895,8 +878,7 @@ namespace SelnoMex
 
         private byte[] ConvertValuesToGiveToESC_Merge_User_Values(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
 
             try
             {
@@ -943,8 +925,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_One_Cell_Mode(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 int firmwareVersion = Convert.ToInt16(strdeviceVersion);
@@ -980,8 +961,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Turbo_Ramp_And_RPM(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 int firmwareVersion = Convert.ToInt16(strdeviceVersion);
@@ -1151,8 +1131,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Throttle_Minimum(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 int firmwareVersion = Convert.ToInt16(strdeviceVersion);
@@ -1186,8 +1165,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Brake_Minimum(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 int firmwareVersion = Convert.ToInt16(strdeviceVersion);
@@ -1221,8 +1199,7 @@ namespace SelnoMex
         }
         private byte[] ConvertValuesToGiveToESC_Stock_Brakes_Enabled(byte[] vals)
         {
-            byte[] tempVals = new byte[100];
-            tempVals = vals;
+            byte[] tempVals = vals;
             try
             {
                 int firmwareVersion = Convert.ToInt16(strdeviceVersion);
