@@ -139,11 +139,11 @@ namespace SelnoMex
 
             string versionstring = _commDev.GetBootloaderVersion();
             strdevicestring= versionstring.ToString();
-            string typestringnull= strdevicestring.Remove(4,3);
+            string typestring= strdevicestring.Remove(4,3);
 
             tmrClock.Enabled=true;
 
-            return(typestringnull);
+            return(typestring);
             
         }
 
@@ -158,17 +158,17 @@ namespace SelnoMex
             
             string versionstring = _commDev.GetBootloaderVersion();
             strdevicestring= versionstring.ToString();
-            string versionstringnull= strdevicestring.Remove(0,4);
+            string versionnumber= strdevicestring.Remove(0,4);
 
-            this.textBoxCurrentVersion.Text = versionstringnull;
+            this.textBoxCurrentVersion.Text = versionnumber;
 
             	// The indexes must be set before the settings bytes are converted, because
             	// ConvertValuesTakenFromESC reads them by these positions.
-            	SetArrayIndexesForCurrentSoftwareVersion(versionstringnull);
-             HideOrShowControlsForCurrentVersion(versionstringnull);
+            	SetArrayIndexesForCurrentSoftwareVersion(versionnumber);
+             HideOrShowControlsForCurrentVersion(versionnumber);
              
              tmrClock.Enabled=true;
-            return(versionstringnull);
+            return(versionnumber);
             
         }
 
@@ -1163,8 +1163,8 @@ namespace SelnoMex
             // firmwareVersions and id, so those arrays must already be loaded.
             for(int i=0; i<newerrecordquantity; i++)
             {
-                string strReleaseVersions = firmwareVersions[i]; 
-                int currentVersion = Convert.ToInt32(strReleaseVersions);
+                string strFirmwareVersion = firmwareVersions[i]; 
+                int currentVersion = Convert.ToInt32(strFirmwareVersion);
 
                 if (deviceVersion < currentVersion)
                 {

@@ -270,8 +270,8 @@ namespace SelnoMex
                             val[i] = System.Convert.ToInt32(Math.Pow(y, x));
                             val[i] += finalval;
                             float f1 = val[i];
-                            float bannedrpm = 15312500;
-                            int finalrpm = System.Convert.ToInt32(bannedrpm / f1);
+                            float rpmConstant = 15312500;
+                            int finalrpm = System.Convert.ToInt32(rpmConstant / f1);
                             rpmlist[i] = finalrpm.ToString();
                         }
 
@@ -335,12 +335,12 @@ namespace SelnoMex
                 range = lblRPM_RANGE2;
             }
 
-            float bannedrpm = 15312500;
+            float rpmConstant = 15312500;
             this.listBoxStartRPM.Items.Clear();
             this.textBoxEndRPM.Text = "";
             if (end > 0)
             {
-                int endrpm = System.Convert.ToInt32(bannedrpm / end);
+                int endrpm = System.Convert.ToInt32(rpmConstant / end);
                 this.textBoxEndRPM.Text = endrpm.ToString();
                 this.labelDashEndRPM.Text = endrpm.ToString();
 
@@ -350,7 +350,7 @@ namespace SelnoMex
                 for (int i = 0; i < arrlength; i++)
                 {
                     float f1 = System.Convert.ToInt32(Math.Pow(2, i + startsetting)) + end;
-                    rpmlist[i] = System.Convert.ToInt32(bannedrpm / f1).ToString();
+                    rpmlist[i] = System.Convert.ToInt32(rpmConstant / f1).ToString();
                 }
                 this.listBoxStartRPM.Items.AddRange(rpmlist);
 
@@ -364,7 +364,7 @@ namespace SelnoMex
             }
             if (start > 0)
             {
-                this.labelDashStartRPM.Text = System.Convert.ToInt32(bannedrpm / start).ToString();
+                this.labelDashStartRPM.Text = System.Convert.ToInt32(rpmConstant / start).ToString();
             }
         }
 

@@ -314,12 +314,12 @@ namespace SelnoMex
 					// Any exception inside the try, including parse failures and communication
 					// errors, ends here. Both answers close the form.
 					int MessagePassHandlerUpdate = 10;
-					string errorDatabaseNotAvailable = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
-					if(errorDatabaseNotAvailable.Equals("1"))
+					string response = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+					if(response.Equals("1"))
 					{
 						this.Close();
 					}
-					if(errorDatabaseNotAvailable.Equals("2"))
+					if(response.Equals("2"))
 					{
 						this.Close();
 					}
@@ -391,11 +391,11 @@ namespace SelnoMex
             int trackBarValueTA = trackBarTimingAdvance.Value;
 			// Convert.ToInt16 throws if strdeviceVersion is empty or not numeric, so this handler
 			// assumes a version has already been read from the ESC.
-			int hdv = System.Convert.ToInt16(this.strdeviceVersion);//added because 208 has new features/ranges etc.
+			int firmware = System.Convert.ToInt16(this.strdeviceVersion);//added because 208 has new features/ranges etc.
 			// On version 208 and higher, the value is stored only when the timing profile is on C1
 			// (TPROMAX - 1, into lblTA) or C2 (TPROMAX, into lblTA2). On any other profile
 			// position the slider moves but nothing is stored.
-			if(hdv >= 208)//this corresponds to the latest APC protoype version as of 20121007(it arguably has all APC features contemplated)
+			if(firmware >= 208)//this corresponds to the latest APC protoype version as of 20121007(it arguably has all APC features contemplated)
 			{
 				if (this.trackBarTimingProfile.Value == TPROMAX - 1)
 				{
@@ -765,8 +765,8 @@ namespace SelnoMex
 			int trackBarValueBST = trackBarBoost.Value;
 			// Same version gate as timing advance. From 208 on, the value is kept only for C1
 			// (lblBST) or C2 (lblBST2), and other profiles store nothing.
-			int hdv = System.Convert.ToInt16(this.strdeviceVersion);//added because 208 has new features/ranges etc.
-			if(hdv >= 208)//this corresponds to the latest APC protoype version as of 20121007(it arguably has all APC features contemplated)
+			int firmware = System.Convert.ToInt16(this.strdeviceVersion);//added because 208 has new features/ranges etc.
+			if(firmware >= 208)//this corresponds to the latest APC protoype version as of 20121007(it arguably has all APC features contemplated)
 			{
 				if (this.trackBarTimingProfile.Value == TPROMAX - 1)
 				{
@@ -813,8 +813,8 @@ namespace SelnoMex
 			int trackBarValueTB = trackBarTurboBoost.Value;
 			// Same version gate as timing advance. C1 goes to lblTB and C2 to lblTB2 on 208 and
 			// higher, and lblTB holds the only slot below 208.
-			int hdv = System.Convert.ToInt16(this.strdeviceVersion);//added because 208 has new features/ranges etc.
-			if(hdv >= 208)//this corresponds to the latest APC protoype version as of 20121007(it arguably has all APC features contemplated)
+			int firmware = System.Convert.ToInt16(this.strdeviceVersion);//added because 208 has new features/ranges etc.
+			if(firmware >= 208)//this corresponds to the latest APC protoype version as of 20121007(it arguably has all APC features contemplated)
 			{
 				if (this.trackBarTimingProfile.Value == TPROMAX - 1)
 				{
@@ -918,8 +918,8 @@ namespace SelnoMex
 				
 				DisableTimingControls();
 				UpdateDashControlsToShowTimingProfileValues(trackBarValueTPRO);
-				string strtrackBarValueVC = trackBarValueTPRO.ToString();
-				labelTimingProfileLED.Text = strtrackBarValueVC;
+				string strtrackBarValueTPRO = trackBarValueTPRO.ToString();
+				labelTimingProfileLED.Text = strtrackBarValueTPRO;
 				// The sensored-only options are hidden for the presets, but choosing C1 or C2 does
 				// not show them again here.
 				HideSensoredOnlyControls();

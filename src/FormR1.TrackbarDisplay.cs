@@ -135,16 +135,16 @@ namespace SelnoMex
                         {
                             trackBarTimingAdvance.Value = formattedForTrackbarCurrentUserValues[shift_advance_custom_1];
                         }
-                        int tadvmin = trackBarTimingAdvance.Value;
-                        lblTA = tadvmin;
-                        if (tadvmin == TAMIN)
+                        int valta = trackBarTimingAdvance.Value;
+                        lblTA = valta;
+                        if (valta == TAMIN)
                         {
                             labelTimingAdvanceLED.Text = "Min";
                             labelDashTimingAdvance.Text = "Min";
                         }
                         else
                         {
-                            string strta_1 = tadvmin.ToString();
+                            string strta_1 = valta.ToString();
                             labelTimingAdvanceLED.Text = strta_1;
                             labelDashTimingAdvance.Text = strta_1;
                         }
@@ -155,16 +155,16 @@ namespace SelnoMex
                         {
                             trackBarTimingAdvance.Value = formattedForTrackbarCurrentUserValues[shift_advance_custom_2];
                         }
-                        int tadvmin = trackBarTimingAdvance.Value;
-                        lblTA2 = tadvmin;
-                        if (tadvmin == TAMIN)
+                        int valta = trackBarTimingAdvance.Value;
+                        lblTA2 = valta;
+                        if (valta == TAMIN)
                         {
                             labelTimingAdvanceLED.Text = "Min";
                             labelDashTimingAdvance.Text = "Min";
                         }
                         else
                         {
-                            string strta_2 = tadvmin.ToString();
+                            string strta_2 = valta.ToString();
                             labelTimingAdvanceLED.Text = strta_2;
                             labelDashTimingAdvance.Text = strta_2;
                         }
@@ -184,16 +184,16 @@ namespace SelnoMex
                         trackBarTimingAdvance.Value = formattedForTrackbarCurrentUserValues[shift_advance];
                     }
 
-                    int tadvmin = trackBarTimingAdvance.Value;
-                    lblTA = tadvmin;
-                    if (tadvmin == TAMIN)
+                    int valta = trackBarTimingAdvance.Value;
+                    lblTA = valta;
+                    if (valta == TAMIN)
                     {
                         labelTimingAdvanceLED.Text = "Min";
                         labelDashTimingAdvance.Text = "Min";
                     }
                     else
                     {
-                        string strta = tadvmin.ToString();
+                        string strta = valta.ToString();
                         labelTimingAdvanceLED.Text = strta;
                         labelDashTimingAdvance.Text = strta;
                     }
@@ -371,12 +371,12 @@ namespace SelnoMex
                     trackBarMotorType.Value = formattedForTrackbarCurrentUserValues[brake_type]; 
                 }
 
-                int valab = trackBarMotorType.Value;
-                lblMT = valab;
+                int valmt = trackBarMotorType.Value;
+                lblMT = valmt;
                 // Values 1 to 3 are brushless modes and 4 to 6 are brushed modes. Any other stored
                 // value falls back to the same display as 3, brushless with reverse delay, without
                 // changing the trackbar.
-                switch (valab)
+                switch (valmt)
                 {
                     case 1:
                         labelMotorTypeLED.Text = "BL-FW";
@@ -627,9 +627,9 @@ namespace SelnoMex
                     }
                     else
                     {
-                        string stradb = trackBarTurboBoost.Value.ToString();
-                        labelTurboBoostLED.Text = stradb;
-                        labelDashTurbo.Text = stradb;
+                        string strtb = trackBarTurboBoost.Value.ToString();
+                        labelTurboBoostLED.Text = strtb;
+                        labelDashTurbo.Text = strtb;
                     }
                     if (firmware17 >= 208 && trackBarTimingProfile.Value < TPROMAX - 1)
                     {
@@ -656,8 +656,8 @@ namespace SelnoMex
                     }
                     else
                     {
-                        string stradb = valtb.ToString();
-                        labelTurboBoostLED.Text = stradb;
+                        string strtb = valtb.ToString();
+                        labelTurboBoostLED.Text = strtb;
                         labelDashTurbo.Text = "OFF";
                     }
 
