@@ -20,16 +20,16 @@ namespace SelnoMex
 				// 0.3921568627450980 is 100/255, so the full byte range 0..255 maps to 0..100;
 				// e.g. a stored 128 gives 50.2, rounded to 50. Byte 0 would give 0, so the lower
 				// clamp lifts it to 1.
-				int val5=System.Convert.ToInt16(tempBy[timing_mix] * 0.3921568627450980);
-				if(val5>100)
+				int valtm=System.Convert.ToInt16(tempBy[timing_mix] * 0.3921568627450980);
+				if(valtm>100)
 				{
-					val5=100;
+					valtm=100;
 				}
-				if(val5<1)
+				if(valtm<1)
 				{
-					val5=1;
+					valtm=1;
 				}			
-				lblTM=val5;
+				lblTM=valtm;
 				formattedForTrackbarCurrentUserValues[timing_mix]=lblTM;
 
 
@@ -110,42 +110,42 @@ namespace SelnoMex
 			{
 				// The engage RPM is big-endian across two bytes, hi*256+lo, e.g. hi 0x12 and lo
 				// 0x34 give 4660. Because both parts are bytes, the sum lies in 0..65535, so the
-				// val5<0 check never fires.
-				int val5=tempBy[sensor_boost_engage_hi_custom_1] * 256;
-				val5+=tempBy[sensor_boost_engage_lo_custom_1];
-				lblRPM_START=val5;
-				if(val5<0)
+				// start<0 check never fires.
+				int start=tempBy[sensor_boost_engage_hi_custom_1] * 256;
+				start+=tempBy[sensor_boost_engage_lo_custom_1];
+				lblRPM_START=start;
+				if(start<0)
 				{
 					lblRPM_START=STARTRPMDEFAULT_ENGAGE;
 				}
-				int val2=tempBy[sensor_boost_range_custom_1];
-				lblRPM_RANGE= val2;
+				int range=tempBy[sensor_boost_range_custom_1];
+				lblRPM_RANGE= range;
 
 				// The range byte is an exponent: the end RPM equals the start minus 2^range. For
 				// example, a start of 4660 with range 10 gives 4660-1024 = 3636. If the result
 				// goes negative, the end falls back to ENDRPMDEFAULT_ENGAGE.
-				float tempRangeAsFloat2 =System.Convert.ToInt16(val2);
+				float tempRangeAsFloat2 =System.Convert.ToInt16(range);
 				int tmpf2 = System.Convert.ToInt32(Math.Pow(2.0,tempRangeAsFloat2));
-				int tempEndvalue2 =val5-tmpf2;
+				int tempEndvalue2 =start-tmpf2;
 				if(tempEndvalue2<0)
 				{
 					tempEndvalue2=ENDRPMDEFAULT_ENGAGE;
 				}
 				lblRPM_END=tempEndvalue2;
 
-				int val9=tempBy[sensor_boost_engage_hi_custom_2] * 256;
-				val9+=tempBy[sensor_boost_engage_lo_custom_2];
-				lblRPM_START2=val9;
-				if(val9<0)
+				int start2=tempBy[sensor_boost_engage_hi_custom_2] * 256;
+				start2+=tempBy[sensor_boost_engage_lo_custom_2];
+				lblRPM_START2=start2;
+				if(start2<0)
 				{
 					lblRPM_START2=STARTRPMDEFAULT_ENGAGE;
 				}
-				int val10=tempBy[sensor_boost_range_custom_2];
-				lblRPM_RANGE2= val10;
+				int range2=tempBy[sensor_boost_range_custom_2];
+				lblRPM_RANGE2= range2;
 
-				float tempRangeAsFloat =System.Convert.ToInt16(val10);
+				float tempRangeAsFloat =System.Convert.ToInt16(range2);
 				int tmpf = System.Convert.ToInt32(Math.Pow(2.0,tempRangeAsFloat));
-				int tempEndvalue =val9-tmpf;
+				int tempEndvalue =start2-tmpf;
 				if(tempEndvalue<0)
 				{
 					tempEndvalue=ENDRPMDEFAULT_ENGAGE;
@@ -218,17 +218,17 @@ namespace SelnoMex
 				// The stored byte is three times the trackbar value, and integer division drops
 				// the remainder, e.g. 100 gives 33. A value above TMINMAX resets to the default
 				// instead of being clamped to the maximum.
-				int val21=System.Convert.ToInt16(tempBy[throttle_minimum]/3);
-				if(val21>TMINMAX)
+				int val_th_min=System.Convert.ToInt16(tempBy[throttle_minimum]/3);
+				if(val_th_min>TMINMAX)
 				{
-					val21=THMINDEFAULT;
+					val_th_min=THMINDEFAULT;
 				}
-				if(val21<TMMIN)
+				if(val_th_min<TMMIN)
 				{
-					val21=TMMIN;
+					val_th_min=TMMIN;
 				}
-				formattedForTrackbarCurrentUserValues[throttle_minimum]=val21; 
-				lblTH_M=val21;
+				formattedForTrackbarCurrentUserValues[throttle_minimum]=val_th_min; 
+				lblTH_M=val_th_min;
 			}
 			catch
 			{
@@ -244,17 +244,17 @@ namespace SelnoMex
 			{
 				// This uses the same byte/3 scaling as the throttle minimum; an overlarge value
 				// falls back to BRMINDEFAULT.
-				int val25=System.Convert.ToInt16(tempBy[brake_minimum]/3);
-				if(val25>BMINMAX)
+				int val_br_min=System.Convert.ToInt16(tempBy[brake_minimum]/3);
+				if(val_br_min>BMINMAX)
 				{
-					val25=BRMINDEFAULT;
+					val_br_min=BRMINDEFAULT;
 				}
-				if(val25<BMINMIN)
+				if(val_br_min<BMINMIN)
 				{
-					val25=BMINMIN;
+					val_br_min=BMINMIN;
 				}
-				formattedForTrackbarCurrentUserValues[brake_minimum]=val25; 
-				lblBR_M=val25;
+				formattedForTrackbarCurrentUserValues[brake_minimum]=val_br_min; 
+				lblBR_M=val_br_min;
 			}
 			catch
 			{
