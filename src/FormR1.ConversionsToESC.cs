@@ -305,17 +305,17 @@ namespace SelnoMex
                             tempVals[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
                             break;
                         case 1:
-                            tempByte = 44;
+                            tempByte = VC_1SLIPO;
                             tempVals[v_cutoff] = tempByte;
                             tempVals[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
                             break;
                         case 2:
-                            tempByte = 85;
+                            tempByte = VC_2SLIPO;
                             tempVals[v_cutoff] = tempByte;
                             tempVals[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
                             break;
                         case 3:
-                            tempByte = 126;
+                            tempByte = VC_3SLIPO;
                             tempVals[v_cutoff] = tempByte;
                             tempVals[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
                             break;
@@ -330,7 +330,7 @@ namespace SelnoMex
                             int voltMinOffset = Convert.ToInt16(VC_VOLT_MIN / 0.07);
                             long temp = customVoltVal_int - voltMinOffset + VC_MINIMUM;
                             tempByte = (byte)temp;
-                            tempVals[v_cutoff] = 254;
+                            tempVals[v_cutoff] = VC_CUSTOM;
                             tempVals[custom_v_cutoff] = tempByte;
                             break;
                         default:
@@ -363,19 +363,19 @@ namespace SelnoMex
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 1:
-                            tempByte = 46;
+                            tempByte = VC_1SLIPO_RS;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 2:
-                            tempByte = 92;
+                            tempByte = VC_2SLIPO_RS;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 3:
-                            tempByte = 139;
+                            tempByte = VC_3SLIPO_RS;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 4:
-                            tempByte = 254;
+                            tempByte = VC_CUSTOM;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         default:
@@ -409,27 +409,27 @@ namespace SelnoMex
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 2:
-                            tempByte = 52;
+                            tempByte = VC_2SLIPO_RX8;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 3:
-                            tempByte = 78;
+                            tempByte = VC_3SLIPO_RX8;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 4:
-                            tempByte = 104;
+                            tempByte = VC_4SLIPO_RX8;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 5:
-                            tempByte = 131;
+                            tempByte = VC_5SLIPO_RX8;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 6:
-                            tempByte = 157;
+                            tempByte = VC_6SLIPO_RX8;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         case 7:
-                            tempByte = 254;
+                            tempByte = VC_CUSTOM;
                             tempVals[v_cutoff] = tempByte;
                             break;
                         default:
