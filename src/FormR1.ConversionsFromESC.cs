@@ -259,7 +259,7 @@ namespace SelnoMex
                     if (tempBy[shift_advance_custom_1] > 221 || tempBy[shift_advance_custom_1] < 1)
                     {
                         int temp = TADEFAULT;
-                        formattedForTrackbarCurrentUserValues[shift_advance_custom_1] = (int)temp;
+                        formattedForTrackbarCurrentUserValues[shift_advance_custom_1] = temp;
                         lblTA = formattedForTrackbarCurrentUserValues[shift_advance_custom_1];
 
                     }
@@ -275,7 +275,7 @@ namespace SelnoMex
                     if (tempBy[shift_advance_custom_2] > 221 || tempBy[shift_advance_custom_2] < 1)
                     {
                         int temp = TADEFAULT;
-                        formattedForTrackbarCurrentUserValues[shift_advance_custom_2] = (int)temp;
+                        formattedForTrackbarCurrentUserValues[shift_advance_custom_2] = temp;
                         lblTA2 = formattedForTrackbarCurrentUserValues[shift_advance_custom_2];
 
                     }
@@ -782,7 +782,7 @@ namespace SelnoMex
                     if (tempBy[sensor_boost_timing_custom_1] >= 160) // sorting the 0-28 degree boost timing range, 29-54 fw 206-207 15-40
                     {
                         temp = 0; // set boost to 0
-                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1] = (int)temp;
+                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1] = temp;
                         lblBST = formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1];
                     }
                     else
@@ -795,14 +795,14 @@ namespace SelnoMex
                         }
                         //This formatting math inverts the value so it makes sense to technology nuggets (high value = high boost)
                         int temp1 = System.Convert.ToInt16((55 - (((double)tempBy[sensor_boost_timing_custom_1] - MAX_BOOST_TESTING)) * (25 / (double)60)));
-                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1] = (int)temp1;
+                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1] = temp1;
                         lblBST = formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1];
                         showSensoredDialog = false;
                     }
                     if (tempBy[sensor_boost_timing_custom_2] >= 160) // sorting the 0-28 degree boost timing range, 29-54 fw 206-207 15-40
                     {
                         temp = 0; // set boost to 0
-                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2] = (int)temp;
+                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2] = temp;
                         lblBST2 = formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2];
                     }
                     else
@@ -813,7 +813,7 @@ namespace SelnoMex
                         }
                         //This formatting math inverts the value so it makes sense to technology nuggets (high value = high boost)
                         int temp1 = System.Convert.ToInt16((55 - (((double)tempBy[sensor_boost_timing_custom_2] - MAX_BOOST_TESTING)) * (25 / (double)60)));
-                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2] = (int)temp1;
+                        formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2] = temp1;
                         lblBST2 = formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2];
                         showSensoredDialog = false;
                     }

@@ -988,12 +988,12 @@ namespace SelnoMex
                         if (tempByte >= MIN_TURBO_RAMP && tempByte <= MAX_TURBO_RAMP)
                         {
                             tempVals[turbo_ramp] = tempByte;
-                            tempVals[turbo_decay] = (byte)((int)(tempByte * 2));
+                            tempVals[turbo_decay] = (byte)(tempByte * 2);
                         }
                         else
                         {
                             tempVals[turbo_ramp] = (byte)MIN_TURBO_RAMP;
-                            tempVals[turbo_decay] = (byte)((int)(MIN_TURBO_RAMP * 2));
+                            tempVals[turbo_decay] = (byte)(MIN_TURBO_RAMP * 2);
                         }
 
                         //turbo rpm:
