@@ -73,8 +73,8 @@ namespace SelnoMex
             }
             catch
             {
-                int displayType = 2;
-                String response = MyMessageBox.ShowBox(displayType,
+                int seconds = 2;
+                String response = MyMessageBox.ShowBox(seconds,
                   "Unable to save selected values!!",
                   192, 192, 192);
                 if (response.Equals("1"))
@@ -450,9 +450,9 @@ namespace SelnoMex
                 _commDev.SetProgramValues(block, real3,0); block++;
                 _commDev.SetProgramValues(block, real4,0);
 
-                int boxType = 2;
+                int seconds = 2;
                 string strAnswer;
-                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(boxType, "Selected Settings Saved!", 192, 192, 192));
+                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(seconds, "Selected Settings Saved!", 192, 192, 192));
                 if (strAnswer.Equals("1"))
                 {
                 }
@@ -929,8 +929,8 @@ namespace SelnoMex
             catch
             {
                 //Display error message
-                int boxType = 5;
-                string val = CustomMessageBox.MyMessageBox.ShowBox(boxType, "Some of the user values \nare outside the expected range! \nYour ESC may not be compatible \n with this version of the HotWire.", 255, 255, 0);
+                int seconds = 5;
+                string val = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Some of the user values \nare outside the expected range! \nYour ESC may not be compatible \n with this version of the HotWire.", 255, 255, 0);
                 if (val.Equals("1"))
                 {
                     //do nothing;

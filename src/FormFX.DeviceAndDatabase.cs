@@ -381,8 +381,8 @@ namespace SelnoMex
 				// The device is given a 5 second window to come back after the reboot.
 				if(!_commDev.IsConnected(5))
 				{
-					int buttonType1=5;
-					String result1 = CustomMessageBox.MyMessageBox.ShowBox(buttonType1,"Update FAILED.  Try again!",255,0,0);
+					int seconds=5;
+					String result1 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Update FAILED.  Try again!",255,0,0);
 					updateSucceeded=false;
 					if ( result1.Equals("1") )
 					{
@@ -401,8 +401,8 @@ namespace SelnoMex
 					trd5.Join();
 					this.Visible=true; //This is set because there was no way to hide this messagebox without hiding the mdiform.
 					tmrClock.Enabled=true;
-					int buttonType2=2;
-					String result2 = CustomMessageBox.MyMessageBox.ShowBox(buttonType2,"Software Update Complete! \nRestoring Default Settings",255,0,0);
+					int seconds=2;
+					String result2 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Software Update Complete! \nRestoring Default Settings",255,0,0);
 					if ( result2.Equals("1") )
 					{
 					}
@@ -417,8 +417,8 @@ namespace SelnoMex
 			{
 				this.Visible=true;
 				updateSucceeded=false;
-				int buttonType11=4;
-				String result = CustomMessageBox.MyMessageBox.ShowBox(buttonType11,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
+				int seconds=4;
+				String result = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
 				return updateSucceeded;
 			}
 		}
@@ -427,8 +427,8 @@ namespace SelnoMex
 		private void ThreadTask1()
 		{
 
-			int boxType = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
 			if(answer.Equals("1"))
 			{}
 			if(answer.Equals("2"))
@@ -439,8 +439,8 @@ namespace SelnoMex
 		private void ThreadTask2()
 		{
 
-			int boxType = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -450,8 +450,8 @@ namespace SelnoMex
 		private void ThreadTask3()
 		{
 
-			int boxType = 3;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
+			int seconds = 3;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -459,8 +459,8 @@ namespace SelnoMex
 		//this thread task controls the fourth stage of communication to the ESC during the update process
 		private void ThreadTask4()
 		{
-			int boxType = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -468,8 +468,8 @@ namespace SelnoMex
 		//this thread task controls the fifth stage of communication to the ESC during the update process
 		private void ThreadTask5()
 		{
-			int boxType = 35;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
+			int seconds = 35;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -479,8 +479,8 @@ namespace SelnoMex
 		private void DoAllTheStuffThatTheUpdateButtonNormallyDoes()
 		{
 			byte[] setting = new byte[100]; // setting buffer
-			int boxType = 7;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(boxType, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
+			int seconds = 7;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
 			if(answer.Equals("1"))
 			{}
 			if(answer.Equals("2"))
@@ -518,8 +518,8 @@ namespace SelnoMex
 				}
 				catch(Exception exc)
 				{
-					int MessagePassHandlerUpdate = 10;
-					string result = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+					int errorSeconds = 10;
+					string result = CustomMessageBox.MyMessageBox.ShowBox(errorSeconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
 					if(result.Equals("1"))
 					{
 						this.Close();
@@ -615,9 +615,9 @@ namespace SelnoMex
             if (_commDev.IsConnected(5) == false)
             {
                 // Display Message
-                int icon = 3;
+                int seconds = 3;
 
-                string result2 = MyMessageBox.ShowBox(icon, "ESC Disconnected! \n \n Closing..."//end of message
+                string result2 = MyMessageBox.ShowBox(seconds, "ESC Disconnected! \n \n Closing..."//end of message
                                                     , 255, 0, 0);                             //RGB colors
 
                 if (result2.Equals("1"))

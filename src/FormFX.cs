@@ -465,8 +465,8 @@ namespace SelnoMex
                 {
                     // Box type 3 is passed to the custom message box for this notice, which is
                     // shown before the shutdown.
-                    int dlgBoxType = 3;
-                    messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox(dlgBoxType, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
+                    int seconds = 3;
+                    messageFromMsgBox = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
                     escDisconnected = false;
                     Close();
                 }

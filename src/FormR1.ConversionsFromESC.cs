@@ -165,9 +165,9 @@ namespace SelnoMex
                     _commDev.SetProgramValues(tempcount, real6,0);
                 }
 
-                int number = 2;
+                int seconds = 2;
                 string strAnswer;
-                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(number, "Selected Settings Saved!", 192, 192, 192));
+                strAnswer = (CustomMessageBox.MyMessageBox.ShowBox(seconds, "Selected Settings Saved!", 192, 192, 192));
                 if (strAnswer.Equals("1"))
                 {
                 }

@@ -127,8 +127,8 @@ namespace SelnoMex
             {
                 // Any failure in a step ends up here. The user sees a message box and the call
                 // still throws, so callers must catch it and must not expect a partial array.
-                int displayType = 2;
-                String response = MyMessageBox.ShowBox(displayType,
+                int seconds = 2;
+                String response = MyMessageBox.ShowBox(seconds,
                   "Unable to save selected values!!",
                   192, 192, 192);
                 if (response.Equals("1"))

@@ -376,8 +376,8 @@ namespace SelnoMex
 				// doesn't, the main firmware is never written.
 				if(!_commDev.IsConnected(5))
 				{
-					int buttonType1=5;
-					String result1 = CustomMessageBox.MyMessageBox.ShowBox(buttonType1,"Update FAILED.  Try again!",255,0,0);
+					int seconds=5;
+					String result1 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Update FAILED.  Try again!",255,0,0);
 					updateSucceeded=false;
 					if ( result1.Equals("1") )
 					{
@@ -400,8 +400,8 @@ namespace SelnoMex
 					trd5.Join();
 					this.Visible=true; //This is set because there was no way to hide this messagebox without hiding the mdiform.
 					tmrClock.Enabled=true;
-					int buttonType2=2;
-					String result2 = CustomMessageBox.MyMessageBox.ShowBox(buttonType2,"Software Update Complete! \nRestoring Default Settings",255,0,0);
+					int seconds=2;
+					String result2 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Software Update Complete! \nRestoring Default Settings",255,0,0);
 					if ( result2.Equals("1") )
 					{
 					}
@@ -416,8 +416,8 @@ namespace SelnoMex
 			{
 				this.Visible=true;
 				updateSucceeded=false;
-				int buttonType11=4;
-				String result = CustomMessageBox.MyMessageBox.ShowBox(buttonType11,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
+				int seconds=4;
+				String result = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again",255,0,0);
 				return updateSucceeded;
 			}
 		}

@@ -151,8 +151,8 @@ namespace SelnoMex
             ConvertValuesTakenFromESC(defaultvalues);
             // False keeps timing-dependent checkboxes from being selected while the fields are
             // filled from stored values.
-            bool boolTimingDependant = false; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = false; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         } // end buttondisplaydefaults_Click
 
         // Opens the profile web page
@@ -467,9 +467,9 @@ namespace SelnoMex
             if (_commDev.IsConnected(5) == false)
             {
                 // Display Message
-                int icon = 3;
+                int seconds = 3;
 
-                string result2 = MyMessageBox.ShowBox(icon, "ESC Disconnected! \n \n Closing..."//end of message
+                string result2 = MyMessageBox.ShowBox(seconds, "ESC Disconnected! \n \n Closing..."//end of message
                                                     , 255, 0, 0);                             //RGB colors
 
                 if (result2.Equals("1"))
@@ -504,8 +504,8 @@ namespace SelnoMex
             ConvertValuesTakenFromESC(valuesFromESC);
             // False here as well, because the values come from the device rather than from the
             // user.
-            bool boolTimingDependant = false; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = false; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         } // end buttonGetCurrentValues_Click
 
         // Shows the list with all the First Values of all Firmware releases
@@ -541,8 +541,8 @@ namespace SelnoMex
                 {
                     // True here, unlike the read and default paths, because these values come from
                     // the user's edits rather than from the device.
-                    bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                    values = ConvertValuesToGiveToESC(boolTimingDependant);
+                    bool mergeWithUserVals = true; // set to false to prevent checkbox selection when populating from ESC
+                    values = ConvertValuesToGiveToESC(mergeWithUserVals);
                     // Program values are erased before the new settings are sent. The send
                     // therefore always follows an erase in this handler.
                     _commDev.EraseProgramValues();
@@ -577,8 +577,8 @@ namespace SelnoMex
             if (trackBarDragBrake.Value > DBMIN)
             {
                 trackBarDragBrake.Value = trackBarDragBrake.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonDragBrake_Click
 
@@ -587,11 +587,11 @@ namespace SelnoMex
             if (trackBarTimingAdvance.Value > TAMIN)
             {
                 trackBarTimingAdvance.Value = trackBarTimingAdvance.Value - 1;
-                bool boolTimingDependant = true;
+                bool buttonWasUsed = true;
                 // The flag is set only for this one refresh, so a manual timing change doesn't
                 // rewrite the user profiles. It is cleared straight after.
                 skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
                 skipUpdatingUserProfiles = false;
             }
         } // end downbuttonTimingAdvance_Click
@@ -601,8 +601,8 @@ namespace SelnoMex
             if (trackBarNeutralWidth.Value > NWMIN)
             {
                 trackBarNeutralWidth.Value = trackBarNeutralWidth.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonNeutralWidth_Click
 
@@ -611,8 +611,8 @@ namespace SelnoMex
             if (trackBarReverseStrength.Value > RSMIN)
             {
                 trackBarReverseStrength.Value = trackBarReverseStrength.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonReverseSpeed_Click
 
@@ -621,8 +621,8 @@ namespace SelnoMex
             if (trackBarPushControl.Value > PCMIN)
             {
                 trackBarPushControl.Value = trackBarPushControl.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonPushControl_Click
 
@@ -631,8 +631,8 @@ namespace SelnoMex
             if (trackBarThrottleProfile.Value > TPMIN)
             {
                 trackBarThrottleProfile.Value = trackBarThrottleProfile.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonThrottleProfile_Click
 
@@ -641,8 +641,8 @@ namespace SelnoMex
             if (trackBarMotorType.Value > MTMIN)
             {
                 trackBarMotorType.Value = trackBarMotorType.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonMotorType_Click
 
@@ -651,8 +651,8 @@ namespace SelnoMex
             if (trackBarVoltageCutoff.Value > VCMIN)
             {
                 trackBarVoltageCutoff.Value = trackBarVoltageCutoff.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonVoltageCutoff_Click
 
@@ -663,8 +663,8 @@ namespace SelnoMex
             if (trackBarVoltageCutoffRX8.Value > VCMIN)
             {
                 trackBarVoltageCutoffRX8.Value = trackBarVoltageCutoffRX8.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonVoltageCutoffRX8_Click
 
@@ -673,8 +673,8 @@ namespace SelnoMex
             if (trackBarCurrentLimit.Value > CLMIN)
             {
                 trackBarCurrentLimit.Value = trackBarCurrentLimit.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonCurrentLimit_Click
 
@@ -684,8 +684,8 @@ namespace SelnoMex
             if (trackBarBrakeStrength.Value > BSMIN)
             {
                 trackBarBrakeStrength.Value = trackBarBrakeStrength.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonBrakeStrength_Click
 
@@ -695,11 +695,11 @@ namespace SelnoMex
             if (trackBarBoost.Value > BSTMIN)
             {
                 trackBarBoost.Value = trackBarBoost.Value - 1;
-                bool boolTimingDependant = true;
+                bool buttonWasUsed = true;
                 // The same scoped flag as for timing advance: a boost change refreshes the display
                 // without updating the user profiles.
                 skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
                 skipUpdatingUserProfiles = false;
             }
         } // end downbuttonBoost_Click
@@ -710,11 +710,11 @@ namespace SelnoMex
             if (trackBarTurboBoost.Value > TBMIN)
             {
                 trackBarTurboBoost.Value = trackBarTurboBoost.Value - 1;
-                bool boolTimingDependant = true;
+                bool buttonWasUsed = true;
                 // Turbo boost uses the same scoped flag, so user profiles are left unchanged
                 // during this refresh.
                 skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
                 skipUpdatingUserProfiles = false;
             }
         } // end downbuttonTurbo_Click
@@ -724,8 +724,8 @@ namespace SelnoMex
             if (trackBarTimingMix.Value > TMMIN)
             {
                 trackBarTimingMix.Value = trackBarTimingMix.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         }
 
@@ -738,8 +738,8 @@ namespace SelnoMex
                 // The stored values for the newly selected timing profile are loaded first. The
                 // refresh that follows then displays that profile.
                 UpdateTrackbarsToShowUserProfileValues(val);
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
 
             // Below TPROMAX - 1 the turbo reading on the dash is forced to "0". Only the top two
@@ -756,8 +756,8 @@ namespace SelnoMex
             if (trackBarThrottleMinimum.Value > TMINMIN)
             {
                 trackBarThrottleMinimum.Value = trackBarThrottleMinimum.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonThrottleMinimum_Click
 
@@ -766,8 +766,8 @@ namespace SelnoMex
             if (trackBarBrakeMinimum.Value > BMINMIN)
             {
                 trackBarBrakeMinimum.Value = trackBarBrakeMinimum.Value - 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end downbuttonBrakeMinimum_Click
 
@@ -777,8 +777,8 @@ namespace SelnoMex
             if (trackBarDragBrake.Value < DBMAX)
             {
                 trackBarDragBrake.Value = trackBarDragBrake.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonDragBrake_Click
 
@@ -787,11 +787,11 @@ namespace SelnoMex
             if (trackBarTimingAdvance.Value < TAMAX)
             {
                 trackBarTimingAdvance.Value = trackBarTimingAdvance.Value + 1;
-                bool boolTimingDependant = true;
+                bool buttonWasUsed = true;
                 // The flag is scoped to this refresh, so the user profiles are not rewritten by a
                 // manual timing step.
                 skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
                 skipUpdatingUserProfiles = false;
             }
         } // end upbuttonTimingAdvance_Click
@@ -801,8 +801,8 @@ namespace SelnoMex
             if (trackBarNeutralWidth.Value < NWMAX)
             {
                 trackBarNeutralWidth.Value = trackBarNeutralWidth.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonNeutralWidth_Click
 
@@ -811,8 +811,8 @@ namespace SelnoMex
             if (trackBarReverseStrength.Value < RSMAX)
             {
                 trackBarReverseStrength.Value = trackBarReverseStrength.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonReverseSpeed_Click
 
@@ -821,8 +821,8 @@ namespace SelnoMex
             if (trackBarPushControl.Value < PCMAX)
             {
                 trackBarPushControl.Value = trackBarPushControl.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonPushControl_Click
 
@@ -831,8 +831,8 @@ namespace SelnoMex
             if (trackBarThrottleProfile.Value < TPMAX)
             {
                 trackBarThrottleProfile.Value += 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonThrottleProfile_Click
 
@@ -841,8 +841,8 @@ namespace SelnoMex
             if (trackBarMotorType.Value < MTMAX)
             {
                 trackBarMotorType.Value += 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonMT_Click
 
@@ -851,8 +851,8 @@ namespace SelnoMex
             if (trackBarVoltageCutoff.Value < VCMAX)
             {
                 trackBarVoltageCutoff.Value += 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonVoltageCutoff_Click
 
@@ -862,8 +862,8 @@ namespace SelnoMex
             if (trackBarVoltageCutoffRX8.Value < VCMAX_RX8)
             {
                 trackBarVoltageCutoffRX8.Value += 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonVoltageCutoffRX8_Click
 
@@ -872,8 +872,8 @@ namespace SelnoMex
             if (trackBarCurrentLimit.Value < CLMAX)
             {
                 trackBarCurrentLimit.Value += 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonCurrentLimit_Click
 
@@ -883,8 +883,8 @@ namespace SelnoMex
             if (trackBarBrakeStrength.Value < BSMAX)
             {
                 trackBarBrakeStrength.Value = trackBarBrakeStrength.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonBrakeStrength_Click
 
@@ -894,10 +894,10 @@ namespace SelnoMex
             if (trackBarBoost.Value < BSTMAX)
             {
                 trackBarBoost.Value = trackBarBoost.Value + 1;
-                bool boolTimingDependant = true;
+                bool buttonWasUsed = true;
                 // Boost steps up without the refresh updating the user profiles.
                 skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
                 skipUpdatingUserProfiles = false;
             }
         } // end upbuttonBoost_Click
@@ -908,10 +908,10 @@ namespace SelnoMex
             if (trackBarTurboBoost.Value < TBMAX)
             {
                 trackBarTurboBoost.Value = trackBarTurboBoost.Value + 1;
-                bool boolTimingDependant = true;
+                bool buttonWasUsed = true;
                 // Turbo steps up without the refresh updating the user profiles.
                 skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
                 skipUpdatingUserProfiles = false;
             }
         } // end upbuttonTurbo_Click
@@ -921,8 +921,8 @@ namespace SelnoMex
             if (trackBarTimingMix.Value < TMMAX)
             {
                 trackBarTimingMix.Value = trackBarTimingMix.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         }
 
@@ -935,8 +935,8 @@ namespace SelnoMex
                 // Loads the selected profile's stored values before the refresh, as in the down
                 // button.
                 UpdateTrackbarsToShowUserProfileValues(val);
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
 
             // The same turbo-dash rule as the down button: only the top two profile positions show
@@ -953,8 +953,8 @@ namespace SelnoMex
             if (trackBarThrottleMinimum.Value < TMINMAX)
             {
                 trackBarThrottleMinimum.Value = trackBarThrottleMinimum.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonThrottleMinimum_Click
 
@@ -963,8 +963,8 @@ namespace SelnoMex
             if (trackBarBrakeMinimum.Value < BMINMAX)
             {
                 trackBarBrakeMinimum.Value = trackBarBrakeMinimum.Value + 1;
-                bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-                UpdateTrackbarsToShowNewValues(boolTimingDependant);
+                bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);
             }
         } // end upbuttonBrakeMinimum_Click
 
@@ -1000,8 +1000,8 @@ namespace SelnoMex
             // Red marks drag brake as the field just set from the menu. The other listed LEDs are
             // reset to black first.
             labelDragBrakeLED.BackColor = Color.Red;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void minimumToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1017,8 +1017,8 @@ namespace SelnoMex
             // The minimum position is shown as "Off" rather than as a number.
             labelDragBrakeLED.Text = "Off";
             labelDragBrakeLED.BackColor = System.Drawing.Color.Red;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void defaultToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1033,8 +1033,8 @@ namespace SelnoMex
             // The default position is also labelled "Off", whatever DBDEFAULT holds.
             labelDragBrakeLED.Text = "Off";
             labelDragBrakeLED.BackColor = System.Drawing.Color.Red;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Reverse Strength Values
@@ -1042,86 +1042,86 @@ namespace SelnoMex
         {
             // Menu presets jump straight to a bound or default and then refresh all displays.
             trackBarReverseStrength.Value = RSMAX;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void minimumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarReverseStrength.Value = RSMIN;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void defaultRSToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarReverseStrength.Value = RSDEFAULT;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Brake Strength Values
         private void maximumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarBrakeStrength.Value = BSMAX;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void minimumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarBrakeStrength.Value = BSMIN;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void defaultBSToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarBrakeStrength.Value = BSDEFAULT;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Current Limit
         private void maximumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarCurrentLimit.Value = CLMAX;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void minimumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarCurrentLimit.Value = CLMIN;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void defaultCLToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarCurrentLimit.Value = CLDEFAULT;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Neutral Width
         private void toolStripMenuItemNeutralWidthMax_Click(object sender, System.EventArgs e)
         {
             trackBarNeutralWidth.Value = NWMAX;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void toolStripMenuItemNeutralWidthMin_Click(object sender, System.EventArgs e)
         {
             trackBarNeutralWidth.Value = NWMIN;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void toolStripMenuItemNeutralWidthDefault_Click(object sender, System.EventArgs e)
         {
             trackBarNeutralWidth.Value = NWDEFAULT;
-            bool boolTimingDependant = true; // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            bool buttonWasUsed = true; // set to false to prevent checkbox selection when populating from ESC
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Motor Type
@@ -1131,44 +1131,44 @@ namespace SelnoMex
             // Maximum throws ArgumentOutOfRangeException, so these positions must stay within the
             // motor-type range.
             trackBarMotorType.Value = 6;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void MotorType5ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarMotorType.Value = 5;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void MotorType4ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarMotorType.Value = 4;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void MotorType3ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarMotorType.Value = 3;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void MotorType2ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarMotorType.Value = 2;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void MotorType1ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarMotorType.Value = 1;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Throttle Profile
@@ -1177,51 +1177,51 @@ namespace SelnoMex
             // A fixed throttle-profile position, which must lie within the trackbar's range or the
             // assignment throws.
             trackBarThrottleProfile.Value = 7;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void TP6ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarThrottleProfile.Value = 6;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void TP5ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarThrottleProfile.Value = 5;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void TP4ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarThrottleProfile.Value = 4;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void TP3ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarThrottleProfile.Value = 3;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void TP2ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarThrottleProfile.Value = 2;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void TP1ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarThrottleProfile.Value = 1;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Voltage Cutoff
@@ -1229,81 +1229,81 @@ namespace SelnoMex
         {
             // A fixed voltage-cutoff position, which must lie within the trackbar's range.
             trackBarVoltageCutoff.Value = 4;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC3ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoff.Value = 3;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC2ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoff.Value = 2;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC1ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoff.Value = 1;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void VC7_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             // A fixed RX8 cutoff position, which must not exceed the RX8 trackbar's maximum.
             trackBarVoltageCutoffRX8.Value = 7;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC6_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoffRX8.Value = 6;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC5_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoffRX8.Value = 5;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC4_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoffRX8.Value = 4;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC3_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoffRX8.Value = 3;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC2_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoffRX8.Value = 2;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
         private void VC1_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             trackBarVoltageCutoffRX8.Value = 1;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         // Push Control
@@ -1311,17 +1311,17 @@ namespace SelnoMex
         {
             // Push-control presets set the trackbar to its bound directly, then refresh.
             trackBarPushControl.Value = PCMAX;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 
         private void toolStripMenuItemPushControlMin_Click(object sender, System.EventArgs e)
         {
             trackBarPushControl.Value = PCMIN;
-            bool boolTimingDependant = true;
+            bool buttonWasUsed = true;
             // set to false to prevent checkbox selection when populating from ESC
-            UpdateTrackbarsToShowNewValues(boolTimingDependant);
+            UpdateTrackbarsToShowNewValues(buttonWasUsed);
         }
 	}
 }

@@ -165,9 +165,9 @@ namespace SelnoMex
 					if(response.Equals("2"))
 					{
 						
-						int in1 = 3;
+						int seconds = 3;
 
-						string rsp1 = CustomMessageBox.MyMessageBox.ShowBox(in1,"Update skipped,\nshutting down the HotWire.",255,0,0);
+						string rsp1 = CustomMessageBox.MyMessageBox.ShowBox(seconds,"Update skipped,\nshutting down the HotWire.",255,0,0);
 
 						// Clearing this makes FormR1_Closing close the main form too instead of
 						// restarting the USB plug-in timer.
@@ -199,17 +199,17 @@ namespace SelnoMex
 					{
 						//  if Database ISN'T available ==> need to limit their functionailty
 						// under any circumstance do NOT give ESC updates
-						int in1 = 6;
-						string rsp = CustomMessageBox.MyMessageBox.ShowBox(in1,"ENABLED: Adjustments \n DISABLED: Updates",255,0,0);
+						int seconds = 6;
+						string rsp = CustomMessageBox.MyMessageBox.ShowBox(seconds,"ENABLED: Adjustments \n DISABLED: Updates",255,0,0);
 						buttonDisplayDefaults.Enabled = false;
 						buttonViewAllVersions.Enabled = false;
 					}
 					else if(currentVersionFound < minVersionForThisHotWire)
 					{
-						int in1 = 12;
+						int seconds = 12;
 						
 						
-						string rsp = CustomMessageBox.MyMessageBox.ShowBox(in1,"This computer cannot perform ESC updates and your ESC contains older software. Use a fully functional computer to update the ESC, then you will be able to use this computer.",255,0,0);
+						string rsp = CustomMessageBox.MyMessageBox.ShowBox(seconds,"This computer cannot perform ESC updates and your ESC contains older software. Use a fully functional computer to update the ESC, then you will be able to use this computer.",255,0,0);
 
 						// Without a database no update is possible, so the HotWire shuts down as
 						// in the skipped-update case.
@@ -230,8 +230,8 @@ namespace SelnoMex
 			
 			// Any failure during load, including a bad version string, leaves the form open with
 			// updates disabled, as reported.
-			int inp = 6;
-			string response = CustomMessageBox.MyMessageBox.ShowBox(inp,"ENABLED: Adjustments \n DISABLED: Updates",255,0,0);
+			int seconds = 6;
+			string response = CustomMessageBox.MyMessageBox.ShowBox(seconds,"ENABLED: Adjustments \n DISABLED: Updates",255,0,0);
 			buttonDisplayDefaults.Enabled = false;
 			buttonViewAllVersions.Enabled = false;
 		}

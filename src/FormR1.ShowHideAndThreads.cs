@@ -199,8 +199,8 @@ namespace SelnoMex
 		private void ThreadTask1()
 		{
 
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192	);
 			if(answer.Equals("1"))
 			{}
 			if(answer.Equals("2"))
@@ -211,8 +211,8 @@ namespace SelnoMex
 		private void ThreadTask2()
 		{
 
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -222,8 +222,8 @@ namespace SelnoMex
 		private void ThreadTask3()
 		{
 
-			int x = 3;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
+			int seconds = 3;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -231,8 +231,8 @@ namespace SelnoMex
 		//this thread task controls the fourth stage of communication to the ESC during the update process
 		private void ThreadTask4()
 		{
-			int x = 5;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
+			int seconds = 5;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -240,8 +240,8 @@ namespace SelnoMex
 		//this thread task controls the fifth stage of communication to the ESC during the update process-- and specifically the part where counter defaults are over written
 		private void ThreadTask5()
 		{
-			int x = 35;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
+			int seconds = 35;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately 30 seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
 			if(answer.Equals("1"))
 			{}
 			
@@ -253,8 +253,8 @@ namespace SelnoMex
 			////////////////////////////////////////////////////////	
 			byte[] setting = new byte[100]; // setting buffer( depends on ESC)
 			////////////////////////////////////////////////////////
-			int x = 7;
-			string answer = CustomMessageBox.MyMessageBox.ShowBox(x, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
+			int seconds = 7;
+			string answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
 			if(answer.Equals("1"))
 			{}
 			if(answer.Equals("2"))
@@ -313,8 +313,8 @@ namespace SelnoMex
 				{
 					// Any exception inside the try, including parse failures and communication
 					// errors, ends here. Both answers close the form.
-					int MessagePassHandlerUpdate = 10;
-					string response = CustomMessageBox.MyMessageBox.ShowBox(MessagePassHandlerUpdate, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+					int errorSeconds = 10;
+					string response = CustomMessageBox.MyMessageBox.ShowBox(errorSeconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
 					if(response.Equals("1"))
 					{
 						this.Close();

@@ -825,11 +825,11 @@ namespace SelnoMex
             catch
             {
                 //Display error message
-                int x = 5;
+                int seconds = 5;
                 // Every failure in the refresh ends here, not only a stored value that is out of
                 // range. For example, a version string that cannot be parsed shows the same
                 // warning. Both possible answers are ignored.
-                string val = CustomMessageBox.MyMessageBox.ShowBox(x, "Some of the user values \nare outside the expected range! \nYour ESC may not be compatible \n with this version of the HotWire.", 255, 255, 0);
+                string val = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Some of the user values \nare outside the expected range! \nYour ESC may not be compatible \n with this version of the HotWire.", 255, 255, 0);
                 if (val.Equals("1"))
                 {
                     //do nothing;
