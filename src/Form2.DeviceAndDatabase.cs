@@ -270,11 +270,11 @@ namespace SelnoMex
 
         /// <summary>
         /// Writes the 64 throttle-profile bytes to the eight blocks GetThrottleProfiles reads, on
-        /// firmware that has them (minVersionForThrottleProfiles, 30, or newer).
+        /// firmware that has them (abletoreadthrottleprofilememoryarea, 30, or newer).
         /// </summary>
         private void SendThrottleProfilesToESC()
         {
-            if (Convert.ToInt16(strdeviceVersion) < minVersionForThrottleProfiles)
+            if (Convert.ToInt16(strdeviceVersion) < abletoreadthrottleprofilememoryarea)
                 return;
             for (int n = 0; n < 8; n++)
             {

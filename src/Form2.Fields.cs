@@ -133,7 +133,7 @@ namespace SelnoMex
         /// settings block.
         /// </summary>
         private int throttleprofilememoryaddress = 32;
-        private int minVersionForThrottleProfiles = 30;
+        private int abletoreadthrottleprofilememoryarea = 30;
         public int[] formattedForTrackbarCurrentUserValues = new int[100];
         /// <summary>
         /// Voltage cutoff byte range 41–161 maps to 3–12 V (numericUpDown1's range, in steps of

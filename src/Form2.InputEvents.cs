@@ -123,17 +123,17 @@ namespace SelnoMex
             labelReverseStrengthLED.BackColor = Color.Black;
 
             // Pull current value of trackbarThrottleProfile
-            int trackBarValueTP = trackBarThrottleProfile.Value;
-            lblTP = trackBarValueTP;
+            int lblTP_temp = trackBarThrottleProfile.Value;
+            lblTP = lblTP_temp;
             // The top position is the custom throttle profile ("Custom Profile 1" in the menu).
             // Every lower position is shown as its number.
-            if (trackBarValueTP == TPMAX)
+            if (lblTP_temp == TPMAX)
             {
                 labelThrottleProfileLED.Text = "C1";
             }
             else
             {
-                labelThrottleProfileLED.Text = trackBarValueTP.ToString();
+                labelThrottleProfileLED.Text = lblTP_temp.ToString();
             }
         } // end throttleprofileScroll
 
@@ -150,16 +150,16 @@ namespace SelnoMex
             labelReverseTypeLED.BackColor = Color.Black;
             labelReverseStrengthLED.BackColor = Color.Black;
 
-            int trackBarValueBP = trackBarBrakeProfile.Value;
-            lblBP = trackBarValueBP;
+            int lblBP_temp = trackBarBrakeProfile.Value;
+            lblBP = lblBP_temp;
             // The brake profiles follow the throttle profiles: the top position is the custom one.
-            if (trackBarValueBP == BPMAX)
+            if (lblBP_temp == BPMAX)
             {
                 labelBrakeProfileLED.Text = "C1";
             }
             else
             {
-                labelBrakeProfileLED.Text = trackBarValueBP.ToString();
+                labelBrakeProfileLED.Text = lblBP_temp.ToString();
             }
         } // end brakeprofileScroll
 

@@ -109,7 +109,7 @@ namespace SelnoMex
 
                 int versionForReadingThrottleProfiles = Convert.ToInt16(strdeviceVersion);
                 // The throttle-profile memory area is only read on firmware 30 or newer.
-                if (versionForReadingThrottleProfiles >= minVersionForThrottleProfiles)
+                if (versionForReadingThrottleProfiles >= abletoreadthrottleprofilememoryarea)
                 {
                     userThrottleProfileValues = GetThrottleProfiles();
                 }

@@ -393,7 +393,7 @@ namespace SelnoMex
 
             // Counts the 8-byte block index passed to the device; it must match the block the
             // bytes were sliced from.
-            int block = 0;
+            int address = 0;
             // The clock timer stays off for the whole write and is turned back on at the end.
             tmrClock.Enabled = false;
 
@@ -445,10 +445,10 @@ namespace SelnoMex
 
                 // Blocks 0 to 3 (bytes 0-31) hold every FX setting; the first argument is the
                 // block index, so block n carries bytes n*8 to n*8+7.
-                _commDev.SetProgramValues(block, real1,0); block++;
-                _commDev.SetProgramValues(block, real2,0); block++;
-                _commDev.SetProgramValues(block, real3,0); block++;
-                _commDev.SetProgramValues(block, real4,0);
+                _commDev.SetProgramValues(address, real1,0); address++;
+                _commDev.SetProgramValues(address, real2,0); address++;
+                _commDev.SetProgramValues(address, real3,0); address++;
+                _commDev.SetProgramValues(address, real4,0);
 
                 int seconds = 2;
                 string strAnswer;

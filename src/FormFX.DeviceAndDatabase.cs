@@ -164,9 +164,9 @@ namespace SelnoMex
 
             for(int i=0; i<newerrecordquantity; i++)
             {
-                int rowVersion = Convert.ToInt32(firmwareVersions[i]);
+                int firmwareVersion = Convert.ToInt32(firmwareVersions[i]);
 
-                if (deviceVersion < rowVersion)
+                if (deviceVersion < firmwareVersion)
                 {
                     newerVersionExists = true;
                     newerVersions[i] = id[i];

@@ -55,7 +55,7 @@ namespace SelnoMex
 
             // Counts the 8-byte block index passed to the device; it must match the block the
             // bytes were sliced from.
-            int tempcount = 0;
+            int address = 0;
             // The clock timer stays off for the whole write and is turned back on at the end, so
             // its ticks do not run while blocks are being sent.
             tmrClock.Enabled = false;
@@ -137,10 +137,10 @@ namespace SelnoMex
 
                 // Blocks 0 to 3 (bytes 0-31) are written on every firmware; the first argument is
                 // the block index, so block n carries bytes n*8 to n*8+7.
-                _commDev.SetProgramValues(tempcount, real1,0); tempcount++;
-                _commDev.SetProgramValues(tempcount, real2,0); tempcount++;
-                _commDev.SetProgramValues(tempcount, real3,0); tempcount++;
-                _commDev.SetProgramValues(tempcount, real4,0); tempcount++;
+                _commDev.SetProgramValues(address, real1,0); address++;
+                _commDev.SetProgramValues(address, real2,0); address++;
+                _commDev.SetProgramValues(address, real3,0); address++;
+                _commDev.SetProgramValues(address, real4,0); address++;
 
                 // A device version that is not a number throws FormatException here; blocks 0-3
                 // have already been written by then, and the handler skips the blocks that depend
@@ -151,18 +151,18 @@ namespace SelnoMex
                 // firmware leaves that block untouched.
                 if (firmwareAsNumber >= 199)
                 {
-                    _commDev.SetProgramValues(tempcount, real5,0);
+                    _commDev.SetProgramValues(address, real5,0);
                 }
 
                 // The index advances even when block 4 was skipped, so block 5 always goes out as
                 // index 5 and never shifts down into slot 4.
-                tempcount++;
+                address++;
 
                 // Block 5 (bytes 40-47) is only written for firmware 208 or newer, the same
                 // cut-off the read side uses for the custom timing and one-cell fields.
                 if (firmwareAsNumber >= 208)
                 {
-                    _commDev.SetProgramValues(tempcount, real6,0);
+                    _commDev.SetProgramValues(address, real6,0);
                 }
 
                 int seconds = 2;

@@ -1152,21 +1152,17 @@ namespace SelnoMex
             // the last row, the highest version: true if that version is above the device's
             // version. For example, device 203 with rows 202, 205 gives true, and with rows 205,
             // 202 it would give false.
-            string strversion;
-            strversion = strdeviceVersion;
-
             // Convert.ToInt32 throws FormatException if the device version or any firmware version
             // string is not numeric.
-            int deviceVersion = Convert.ToInt32(strversion);
+            int deviceVersion = Convert.ToInt32(strdeviceVersion);
 
             // Loops over newerrecordquantity, which was set from the same query that filled
             // firmwareVersions and id, so those arrays must already be loaded.
             for(int i=0; i<newerrecordquantity; i++)
             {
-                string strFirmwareVersion = firmwareVersions[i]; 
-                int currentVersion = Convert.ToInt32(strFirmwareVersion);
+                int firmwareVersion = Convert.ToInt32(firmwareVersions[i]);
 
-                if (deviceVersion < currentVersion)
+                if (deviceVersion < firmwareVersion)
                 {
                     newerVersionExists = true;
                     // newerVersions is filled only at the slots of newer rows, so older rows leave
