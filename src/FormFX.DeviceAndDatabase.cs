@@ -519,12 +519,12 @@ namespace SelnoMex
 				catch(Exception exc)
 				{
 					int errorSeconds = 10;
-					string result = CustomMessageBox.MyMessageBox.ShowBox(errorSeconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
-					if(result.Equals("1"))
+					string response = CustomMessageBox.MyMessageBox.ShowBox(errorSeconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+					if(response.Equals("1"))
 					{
 						this.Close();
 					}
-					if(result.Equals("2"))
+					if(response.Equals("2"))
 					{
 						this.Close();
 					}

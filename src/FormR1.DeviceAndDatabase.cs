@@ -135,10 +135,7 @@ namespace SelnoMex
         private string ExtractESCType()
         {
             tmrClock.Enabled=false;
-            string strdevicestring;
-
-            string versionstring = _commDev.GetBootloaderVersion();
-            strdevicestring= versionstring.ToString();
+            string strdevicestring = _commDev.GetBootloaderVersion();
             string typestring= strdevicestring.Remove(4,3);
 
             tmrClock.Enabled=true;
@@ -154,10 +151,7 @@ namespace SelnoMex
         private string ExtractCurrentVersion()
         {
             tmrClock.Enabled=false;
-            string strdevicestring;
-            
-            string versionstring = _commDev.GetBootloaderVersion();
-            strdevicestring= versionstring.ToString();
+            string strdevicestring = _commDev.GetBootloaderVersion();
             string versionnumber= strdevicestring.Remove(0,4);
 
             this.textBoxCurrentVersion.Text = versionnumber;
@@ -1084,7 +1078,7 @@ namespace SelnoMex
             key=defkey;
             //Connect to the database by assigning the connection string
             string strConnection;
-            byte[] defaultvalues = new byte[100];
+            byte[] values = new byte[100];
             strConnection = GetDBConnectionString();
 
             OleDbConnection objConnection;           
@@ -1115,7 +1109,7 @@ namespace SelnoMex
                         // The (byte) cast keeps only the low 8 bits in the default unchecked
                         // context, so a column value of 300 would be stored as 44.
                         int defaultvalue = dataReader.GetInt32(i);
-                        defaultvalues[i-2] = (byte) defaultvalue; 
+                        values[i-2] = (byte) defaultvalue; 
                     }
                 }
                  // Close everything that we use last to first
@@ -1138,9 +1132,9 @@ namespace SelnoMex
             //        **If zero is returned from the flash initialization var then no data has been returned,
             //          no matching device to firmware ID exists, or the database has been corrupted.**
             if (key == 0)
-                defaultvalues = this.defaultvalues;
+                values = this.defaultvalues;
             
-            return(defaultvalues);
+            return(values);
         }
 
         //Basically this is the main method that determines if the user is using a version of the HotWire
@@ -1201,7 +1195,7 @@ namespace SelnoMex
 		/// </summary>
 		private byte[] GetCurrentSettings()
 		{
-			byte[] userUnformattedCurrentValues = new byte[100];
+			byte[] values = new byte[100];
 			byte[] dataBuf = new byte[8];
 			byte[] dataBuf2 = new byte[8];
 			byte[] dataBuf3 = new byte[8];
@@ -1225,43 +1219,43 @@ namespace SelnoMex
                 dataBuf = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf){values[w]=z;w=w+1;}
 
 
                 dataBuf2 = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf2){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf2){values[w]=z;w=w+1;}
 
 
                 dataBuf3 = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf3){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf3){values[w]=z;w=w+1;}
 
 
                 dataBuf4 = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf4){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf4){values[w]=z;w=w+1;}
 
 
                 dataBuf5 = _commDev.GetProgramValues(address);
                 address +=1;
 
-                foreach(byte z in dataBuf5){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf5){values[w]=z;w=w+1;}
 
 
                 dataBuf6 = _commDev.GetProgramValues(address);
 
-                foreach(byte z in dataBuf6){userUnformattedCurrentValues[w]=z;w=w+1;}
+                foreach(byte z in dataBuf6){values[w]=z;w=w+1;}
 
 			}
 			catch
 			{
 
 				// After this, the caller holds the same array object as the defaultvalues field.
-				userUnformattedCurrentValues=defaultvalues;
+				values=defaultvalues;
 
 
 			}
@@ -1269,7 +1263,7 @@ namespace SelnoMex
 			tmrClock.Enabled = true;
 			
 			//return unformatted array that will be processed to update the user interface
-			return(userUnformattedCurrentValues);
+			return(values);
 		}
 
         /// <summary>
@@ -1279,7 +1273,7 @@ namespace SelnoMex
         /// </summary>
         private byte[] GetThrottleProfiles()
         {
-            byte[] userThrottleProfileValues =  new byte[100];
+            byte[] values =  new byte[100];
 			byte[] dataBuf = new byte[8];
 			byte[] dataBuf2 = new byte[8];
 			byte[] dataBuf3 = new byte[8];
@@ -1300,55 +1294,55 @@ namespace SelnoMex
                 dataBuf = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf){values[v]=z;v=v+1;}
 
 
                 dataBuf2 = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf2){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf2){values[v]=z;v=v+1;}
 
 
                 dataBuf3 = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf3){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf3){values[v]=z;v=v+1;}
 
 
                 dataBuf4 = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf4){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf4){values[v]=z;v=v+1;}
 
 
                 dataBuf5 = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf5){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf5){values[v]=z;v=v+1;}
 
 
                 dataBuf6 = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf6){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf6){values[v]=z;v=v+1;}
 
 
                 dataBuf7 = _commDev.GetThrottleValues(address);
                 address += 1;
 
-                foreach(byte z in dataBuf7){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf7){values[v]=z;v=v+1;}
 
 
                 dataBuf8 = _commDev.GetThrottleValues(address);
 
-                foreach(byte z in dataBuf8){userThrottleProfileValues[v]=z;v=v+1;}
+                foreach(byte z in dataBuf8){values[v]=z;v=v+1;}
 
 			}
 			catch
 			{
                 
                 // This returns the shared defaults array, not a copy.
-                userThrottleProfileValues =  defaultthrottlevalues;
+                values =  defaultthrottlevalues;
 
 			}
             
@@ -1356,7 +1350,7 @@ namespace SelnoMex
 			
 			//return unformatted array that will be processed to update the user interface
            
-            return(userThrottleProfileValues);
+            return(values);
           
         }
         #endregion

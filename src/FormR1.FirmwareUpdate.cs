@@ -42,17 +42,17 @@ namespace SelnoMex
 					// out-of-range custom_1 resets both recorded ramps to MIN_TURBO_RAMP.
 					if ((tempBy[turbo_boost_ramp_custom_1]<=MAX_TURBO_RAMP)&&(tempBy[turbo_boost_ramp_custom_1]>=MIN_TURBO_RAMP))
 					{
-						numericUpDownTurboRamp.Value=(int)tempBy[turbo_boost_ramp_custom_1];
+						numericUpDownTurboRamp.Value=tempBy[turbo_boost_ramp_custom_1];
 						labelDashTurboRamp.Text=numericUpDownTurboRamp.Value.ToString();
-						lblTR=(int)tempBy[turbo_boost_ramp_custom_1];
-						lblTR2=(int)tempBy[turbo_boost_ramp_custom_2];
+						lblTR=tempBy[turbo_boost_ramp_custom_1];
+						lblTR2=tempBy[turbo_boost_ramp_custom_2];
 					}
 					else 
 					{
-						numericUpDownTurboRamp.Value=(int)MIN_TURBO_RAMP;
+						numericUpDownTurboRamp.Value=MIN_TURBO_RAMP;
 						labelDashTurboRamp.Text=numericUpDownTurboRamp.Value.ToString();
-						lblTR=(int)MIN_TURBO_RAMP;
-						lblTR2=(int)MIN_TURBO_RAMP;
+						lblTR=MIN_TURBO_RAMP;
+						lblTR2=MIN_TURBO_RAMP;
 
 					}
 				}
@@ -60,21 +60,21 @@ namespace SelnoMex
 				{
 					if ((tempBy[turbo_boost_ramp_custom_2]<=MAX_TURBO_RAMP)&&(tempBy[turbo_boost_ramp_custom_2]>=MIN_TURBO_RAMP))
 					{
-						numericUpDownTurboRamp.Value=(int)tempBy[turbo_boost_ramp_custom_2];
+						numericUpDownTurboRamp.Value=tempBy[turbo_boost_ramp_custom_2];
 						labelDashTurboRamp.Text=numericUpDownTurboRamp.Value.ToString();
 
 						// Both ramps are kept even though only custom_2 is shown, so that saving
 						// later writes back the profile that isn't selected without changing it.
-						lblTR=(int)tempBy[turbo_boost_ramp_custom_1];
-						lblTR2=(int)tempBy[turbo_boost_ramp_custom_2];
+						lblTR=tempBy[turbo_boost_ramp_custom_1];
+						lblTR2=tempBy[turbo_boost_ramp_custom_2];
 					
 					}
 					else 
 					{
-						numericUpDownTurboRamp.Value=(int)MIN_TURBO_RAMP;
+						numericUpDownTurboRamp.Value=MIN_TURBO_RAMP;
 						labelDashTurboRamp.Text=numericUpDownTurboRamp.Value.ToString();
-						lblTR=(int)MIN_TURBO_RAMP;
-						lblTR2=(int)MIN_TURBO_RAMP;
+						lblTR=MIN_TURBO_RAMP;
+						lblTR2=MIN_TURBO_RAMP;
 
 					}
 				}
@@ -82,13 +82,13 @@ namespace SelnoMex
 				{
 					if ((tempBy[turbo_boost_ramp_custom_1]<=MAX_TURBO_RAMP)&&(tempBy[turbo_boost_ramp_custom_1]>=MIN_TURBO_RAMP))
 					{
-						lblTR=(int)tempBy[turbo_boost_ramp_custom_1];
-						lblTR2=(int)tempBy[turbo_boost_ramp_custom_2];
+						lblTR=tempBy[turbo_boost_ramp_custom_1];
+						lblTR2=tempBy[turbo_boost_ramp_custom_2];
 					}
 					else 
 					{
-						lblTR=(int)MIN_TURBO_RAMP;
-						lblTR2=(int)MIN_TURBO_RAMP;
+						lblTR=MIN_TURBO_RAMP;
+						lblTR2=MIN_TURBO_RAMP;
 
 					}
 				}
