@@ -23,7 +23,7 @@ namespace SelnoMex
 		private static byte DEF_CL_FOR_FXF = 0xFF;
 		private static byte DEF_CL_FOR_FXR = 0xFF;
 		/// <summary>
-		/// Both brake bytes, 0x03, equal TPDEFAULT (3).
+		/// The throttle and brake profile bytes, 0x03, equal TPDEFAULT and BPDEFAULT (3).
 		/// </summary>
 		private static byte DEF_TP1 = 0x03;
 		private static byte DEF_TP2 = 0x03;
